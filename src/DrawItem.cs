@@ -98,4 +98,72 @@ namespace evralia
 
         public bool Landscape { get; set; }
     }
+
+    public class DrawImage : DrawItem
+    {
+        public DrawImage()
+        {
+            Type = DrawItemType.Image;
+        }
+
+        public string ImageSrc { get; set; }
+
+        public Size Size { get; set; }
+
+        public Point Location { get; set; }
+    }
+
+    public class DrawChart : DrawItem
+    {
+        public DrawChart()
+        {
+            Type = DrawItemType.Chart;
+            Color = Color.White;
+            Font = new Font("宋体", 10.5f);
+        }
+
+        public Font Font { get; set; }
+        public Color Color { get; set; }
+        public Size Size { get; set; }
+
+        public Point Location { get; set; }
+    }
+
+    public class DrawTable : DrawItem
+    {
+        public DrawTable()
+        {
+            Type = DrawItemType.Table;
+            Color = Color.White;
+            Font = new Font("宋体", 10.5f);
+        }
+
+        public Font Font { get; set; }
+        public Color Color { get; set; }
+        public Size Size { get; set; }
+
+        public Point Location { get; set; }
+    }
+
+    public class DrawTitle : DrawItem
+    {
+        public DrawTitle()
+        {
+            Type = DrawItemType.Title;
+            Color = Color.White;
+            Font = new Font("宋体", 10.5f);
+        }
+        public string Text { get; set; }
+
+        /// <summary>
+        /// A HorizontalAlignment value: 0 left, 1 right, 2 center.
+        /// </summary>
+        public int Alig { get; set; }
+
+        public Font Font { get; set; }
+        public Color Color { get; set; }
+        public Size Size { get; set; }
+
+        public Point Location { get; set; }
+    }
 }

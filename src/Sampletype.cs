@@ -21,7 +21,7 @@ namespace evralia
         private DataGridView dataGridView1;
         private DataGridViewTextBoxColumn proname;
         private DataGridViewTextBoxColumn name;
-        private string M_str_sqlcon = "server=203.0.113.10;port=3306;user id=<user>;password=<password>;database=edxrf;Charset=utf8;";
+        private string M_str_sqlcon = MySqlHelper.ConnectionString;
         private IContainer components = null;
         public Sampletype()
         {
