@@ -28,5 +28,12 @@ namespace evralia
         public static string EditSuccessWordTip() { return Word("修改成功！", "Edited successfully!"); }
         public static string EditFailWordTip() { return Word("修改失败！", "Edit failed!"); }
         public static string PrintSuccessWordTip() { return Word("打印成功！", "Printed successfully!"); }
+        public static string EmptyWordTip() { return Word("请填写完整！", "Please fill in every field!"); }
+        public static string OldPasswordWrongWordTip() { return Word("原密码不正确！", "The old password is wrong!"); }
+        public static string PasswordDifferWordTip() { return Word("两次输入的新密码不一致！", "The two new passwords differ!"); }
+        public static string PhoneNotFoundWordTip() { return Word("没有账户绑定该手机号！", "No account has this phone number!"); }
+        public static string EmailNotFoundWordTip() { return Word("没有账户绑定该邮箱！", "No account has this e-mail address!"); }
+        public static string UpdateSuccessWordTip() { return Word("更新成功！", "Updated successfully!"); }
+        public static string UpdateNotFoundWordTip() { return Word("未找到更新文件！", "The update files were not found!"); }
     }
 }
