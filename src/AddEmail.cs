@@ -65,7 +65,7 @@ namespace evralia
             this.labelTitle.Font = new Font("宋体", 11F, FontStyle.Bold);
             this.labelTitle.Text = "绑定邮箱";
             this.labelTitle.Name = "labelTitle";
-            this.labelEmail.Location = new Point(20, 59);
+            this.labelEmail.Location = new Point(20, 56);
             this.labelEmail.Size = new Size(100, 20);
             this.labelEmail.TextAlign = ContentAlignment.MiddleRight;
             this.labelEmail.Text = "邮箱：";

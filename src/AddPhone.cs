@@ -65,7 +65,7 @@ namespace evralia
             this.labelTitle.Font = new Font("宋体", 11F, FontStyle.Bold);
             this.labelTitle.Text = "绑定手机";
             this.labelTitle.Name = "labelTitle";
-            this.labelPhone.Location = new Point(20, 59);
+            this.labelPhone.Location = new Point(20, 56);
             this.labelPhone.Size = new Size(100, 20);
             this.labelPhone.TextAlign = ContentAlignment.MiddleRight;
             this.labelPhone.Text = "手机号：";

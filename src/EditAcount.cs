@@ -87,7 +87,7 @@ namespace evralia
             this.labelTitle.Font = new Font("宋体", 11F, FontStyle.Bold);
             this.labelTitle.Text = "修改密码";
             this.labelTitle.Name = "labelTitle";
-            this.labelOldPassword.Location = new Point(20, 59);
+            this.labelOldPassword.Location = new Point(20, 56);
             this.labelOldPassword.Size = new Size(100, 20);
             this.labelOldPassword.TextAlign = ContentAlignment.MiddleRight;
             this.labelOldPassword.Text = "原密码：";
@@ -96,7 +96,7 @@ namespace evralia
             this.textOldPassword.Size = new Size(210, 26);
             this.textOldPassword.PasswordChar = '*';
             this.textOldPassword.Name = "textOldPassword";
-            this.labelNewPassword.Location = new Point(20, 99);
+            this.labelNewPassword.Location = new Point(20, 96);
             this.labelNewPassword.Size = new Size(100, 20);
             this.labelNewPassword.TextAlign = ContentAlignment.MiddleRight;
             this.labelNewPassword.Text = "新密码：";
@@ -105,7 +105,7 @@ namespace evralia
             this.textNewPassword.Size = new Size(210, 26);
             this.textNewPassword.PasswordChar = '*';
             this.textNewPassword.Name = "textNewPassword";
-            this.labelRepeatPassword.Location = new Point(20, 139);
+            this.labelRepeatPassword.Location = new Point(20, 136);
             this.labelRepeatPassword.Size = new Size(100, 20);
             this.labelRepeatPassword.TextAlign = ContentAlignment.MiddleRight;
             this.labelRepeatPassword.Text = "确认新密码：";

@@ -73,7 +73,7 @@ namespace evralia
             this.labelTitle.Font = new Font("宋体", 11F, FontStyle.Bold);
             this.labelTitle.Text = "更改邮箱";
             this.labelTitle.Name = "labelTitle";
-            this.labelOldEmail.Location = new Point(20, 59);
+            this.labelOldEmail.Location = new Point(20, 56);
             this.labelOldEmail.Size = new Size(100, 20);
             this.labelOldEmail.TextAlign = ContentAlignment.MiddleRight;
             this.labelOldEmail.Text = "原邮箱：";
@@ -81,7 +81,7 @@ namespace evralia
             this.textOldEmail.Location = new Point(125, 56);
             this.textOldEmail.Size = new Size(210, 26);
             this.textOldEmail.Name = "textOldEmail";
-            this.labelNewEmail.Location = new Point(20, 99);
+            this.labelNewEmail.Location = new Point(20, 96);
             this.labelNewEmail.Size = new Size(100, 20);
             this.labelNewEmail.TextAlign = ContentAlignment.MiddleRight;
             this.labelNewEmail.Text = "新邮箱：";

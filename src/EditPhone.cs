@@ -73,7 +73,7 @@ namespace evralia
             this.labelTitle.Font = new Font("宋体", 11F, FontStyle.Bold);
             this.labelTitle.Text = "更改手机";
             this.labelTitle.Name = "labelTitle";
-            this.labelOldPhone.Location = new Point(20, 59);
+            this.labelOldPhone.Location = new Point(20, 56);
             this.labelOldPhone.Size = new Size(100, 20);
             this.labelOldPhone.TextAlign = ContentAlignment.MiddleRight;
             this.labelOldPhone.Text = "原手机号：";
@@ -81,7 +81,7 @@ namespace evralia
             this.textOldPhone.Location = new Point(125, 56);
             this.textOldPhone.Size = new Size(210, 26);
             this.textOldPhone.Name = "textOldPhone";
-            this.labelNewPhone.Location = new Point(20, 99);
+            this.labelNewPhone.Location = new Point(20, 96);
             this.labelNewPhone.Size = new Size(100, 20);
             this.labelNewPhone.TextAlign = ContentAlignment.MiddleRight;
             this.labelNewPhone.Text = "新手机号：";

@@ -83,7 +83,7 @@ namespace evralia
             this.labelTitle.Font = new Font("宋体", 11F, FontStyle.Bold);
             this.labelTitle.Text = "个人信息";
             this.labelTitle.Name = "labelTitle";
-            this.labelUserName.Location = new Point(20, 59);
+            this.labelUserName.Location = new Point(20, 56);
             this.labelUserName.Size = new Size(100, 20);
             this.labelUserName.TextAlign = ContentAlignment.MiddleRight;
             this.labelUserName.Text = "用户名：";
@@ -91,7 +91,7 @@ namespace evralia
             this.textUserName.Location = new Point(125, 56);
             this.textUserName.Size = new Size(210, 26);
             this.textUserName.Name = "textUserName";
-            this.labelPhone.Location = new Point(20, 99);
+            this.labelPhone.Location = new Point(20, 96);
             this.labelPhone.Size = new Size(100, 20);
             this.labelPhone.TextAlign = ContentAlignment.MiddleRight;
             this.labelPhone.Text = "手机号：";
@@ -100,7 +100,7 @@ namespace evralia
             this.textPhone.Size = new Size(210, 26);
             this.textPhone.ReadOnly = true;
             this.textPhone.Name = "textPhone";
-            this.labelEmail.Location = new Point(20, 139);
+            this.labelEmail.Location = new Point(20, 136);
             this.labelEmail.Size = new Size(100, 20);
             this.labelEmail.TextAlign = ContentAlignment.MiddleRight;
             this.labelEmail.Text = "邮箱：";
