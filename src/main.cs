@@ -436,6 +436,8 @@ namespace evralia
 
         private void pictureBox1_Click(object sender, EventArgs e)
         {
+            // A right-click opens the context menu only, not the dialog of a left-click.
+            if (e is MouseEventArgs && ((MouseEventArgs)e).Button == MouseButtons.Right) return;
             EditUser user = new EditUser(UserId);
             user.ShowDialog();
         }
@@ -447,6 +449,8 @@ namespace evralia
         /// </summary>
         private void pictureBox2_Click(object sender, EventArgs e)
         {
+            // A right-click opens the context menu only, not the dialog of a left-click.
+            if (e is MouseEventArgs && ((MouseEventArgs)e).Button == MouseButtons.Right) return;
             // When the key is absent this is null, which never equals the column text, so an
             // update is offered.
             var Version = ConfigurationManager.AppSettings["Version"];
