@@ -36,6 +36,11 @@ namespace evralia.Tests
             Control page = Support.Find<Panel>(main, "panel3").Controls.Cast<Control>().Single();
             Assert.IsType<equipment>(page);
             Assert.Equal(new[] { "EV-001" }, Cells(page, "device_no"));
+
+            // Maximizing shrinks panel3 to nothing first; the page must survive the relayout.
+            Support.Find<Button>(main, "buttonExt2").PerformClick();
+            Application.DoEvents();
+            Assert.True(page.Width > 0 && page.Height > 0);
             main.Close();
         }
 
