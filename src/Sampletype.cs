@@ -23,9 +23,55 @@ namespace evralia
         private DataGridViewTextBoxColumn name;
         private string M_str_sqlcon = MySqlHelper.ConnectionString;
         private IContainer components = null;
+        private DataTable table = new DataTable();
         public Sampletype()
         {
             this.InitializeComponent();
+            this.dataGridView1.AutoGenerateColumns = false;
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.ReadOnly = true;
+            this.pager11.PageChanged += new EventHandler(this.pager11_PageChanged);
+            this.LoadData();
+        }
+        /// <summary>
+        /// Counts the undeleted tests per project and sample type and shows the first page.
+        /// </summary>
+        private void LoadData()
+        {
+            DataSet ds = this.returnTable("select project_name as proname, sample_type as name, count(*) as num from sh_test_info where is_del = 0 group by project_name, sample_type order by project_name, sample_type");
+            if (ds.Tables.Count > 0)
+            {
+                this.table = ds.Tables[0];
+            }
+            this.pager11.TotalCount = this.table.Rows.Count;
+            this.pager11.PageCount = (this.table.Rows.Count + this.pager11.PageSize - 1) / this.pager11.PageSize;
+            this.pager11.PageIndex = this.pager11.PageCount > 0 ? 1 : 0;
+            this.ShowPage();
+        }
+        /// <summary>
+        /// The grid shows the pager's current page of rows, and Series1 the counts of those rows
+        /// against their row numbers (11 to 13 on the second page of ten).
+        /// </summary>
+        private void ShowPage()
+        {
+            DataTable page = this.table.Clone();
+            int start = (this.pager11.PageIndex - 1) * this.pager11.PageSize;
+            for (int i = Math.Max(start, 0); i < this.table.Rows.Count && i < start + this.pager11.PageSize; i++)
+            {
+                page.ImportRow(this.table.Rows[i]);
+            }
+            this.dataGridView1.DataSource = page;
+            Series series = this.chart1.Series[0];
+            series.Points.Clear();
+            for (int i = 0; i < page.Rows.Count; i++)
+            {
+                series.Points.AddXY(start + i + 1, Convert.ToInt32(page.Rows[i]["num"]));
+            }
+            this.chart1.Invalidate();
+        }
+        private void pager11_PageChanged(object sender, EventArgs e)
+        {
+            this.ShowPage();
         }
         /// <summary>
         /// Errors only reach the console and the DataSet is returned anyway, so callers must check

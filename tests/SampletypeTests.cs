@@ -1,0 +1,56 @@
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using Xunit;
+
+namespace evralia.Tests
+{
+    public class SampletypeTests
+    {
+        public SampletypeTests()
+        {
+            Support.ResetDatabase();
+        }
+
+        private static string[] Rows(Sampletype form)
+        {
+            return Support.Find<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells["proname"].Value + "/" + r.Cells["name"].Value).ToArray();
+        }
+
+        [Fact]
+        public void TheGridAndChartShowTheFirstTenPairsAndNextShowsTheRest()
+        {
+            Sampletype form = new Sampletype();
+            form.Show();
+            Series counts = Support.Find<Chart>(form, "chart1").Series[0];
+            string[] first = Rows(form);
+            double[] firstCounts = counts.Points.Select(p => p.YValues[0]).ToArray();
+            Support.Find<Button>(form, "buttonNext").PerformClick();
+            string[] second = Rows(form);
+
+            Assert.Equal(10, first.Length);
+            Assert.Equal(new[] { "甲状腺/血清", "甲状腺/全血", "肾功能/血浆", "肾功能/血清", "肝功能/血清", "肝功能/血浆", "胰腺炎/血清",
+                "胰腺炎/全血", "心肌损伤/血清", "心肌损伤/血浆", "炎症/血清", "炎症/全血", "孕酮/血清" }.OrderBy(s => s), first.Concat(second).OrderBy(s => s));
+            Assert.Equal(Enumerable.Repeat(1.0, 10), firstCounts);
+            Assert.Equal(new[] { 11.0, 12.0, 13.0 }, counts.Points.Select(p => p.XValue));
+            form.Close();
+        }
+
+        [Fact]
+        public void PreviousAndNextStopAtTheFirstAndLastPage()
+        {
+            Sampletype form = new Sampletype();
+            form.Show();
+            Pager pager = Support.Find<Pager>(form, "pager11");
+            Support.Find<Button>(form, "buttonPrev").PerformClick();
+            Assert.Equal(1, pager.PageIndex);
+            Support.Find<Button>(form, "buttonNext").PerformClick();
+            Support.Find<Button>(form, "buttonNext").PerformClick();
+            Assert.Equal(2, pager.PageIndex);
+            Assert.Equal(3, Rows(form).Length);
+            Assert.Equal("共 13 条    第 2 / 2 页", Support.Find<Label>(pager, "labelInfo").Text);
+            form.Close();
+        }
+    }
+}
