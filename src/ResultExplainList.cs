@@ -7,13 +7,15 @@ namespace evralia
 {
     /// <summary>
     /// The result-explanation page inside the main window: the sh_result rows of the current
-    /// language (isChinese '0' Chinese, '1' English). The top bar keeps room for more buttons.
+    /// language (isChinese '0' Chinese, '1' English). The top bar's Statistics button opens the
+    /// statistics window (Sampletype).
     /// </summary>
     public class ResultExplainList : Form
     {
         private Panel panelTop;
         private Label labelTitle;
         private DataGridView dataGridView1;
+        private Button btnStatistics;
 
         public ResultExplainList()
         {
@@ -29,6 +31,12 @@ namespace evralia
             string sql = "select * from sh_result where isChinese = @lang order by proname, id";
             string lang = MessageWordsHelper.IsChinese ? "0" : "1";
             dataGridView1.DataSource = MySqlHelper.GetDataSet(sql, new MySqlParameter("@lang", lang)).Tables[0];
+        }
+
+        private void btnStatistics_Click(object sender, EventArgs e)
+        {
+            Sampletype sampletype = new Sampletype();
+            sampletype.ShowDialog();
         }
 
         private static DataGridViewTextBoxColumn Column(string field, string header, int width)
@@ -58,6 +66,18 @@ namespace evralia
             this.panelTop.Height = 52;
             this.panelTop.Name = "panelTop";
             this.panelTop.Controls.Add(this.labelTitle);
+            this.btnStatistics = new Button();
+            this.btnStatistics.Name = "btnStatistics";
+            this.btnStatistics.Text = "统计";
+            this.btnStatistics.Location = new Point(190, 12);
+            this.btnStatistics.Size = new Size(90, 28);
+            this.btnStatistics.BackColor = Color.FromArgb(73, 208, 203);
+            this.btnStatistics.ForeColor = Color.White;
+            this.btnStatistics.FlatStyle = FlatStyle.Flat;
+            this.btnStatistics.FlatAppearance.BorderSize = 0;
+            this.btnStatistics.Cursor = Cursors.Hand;
+            this.btnStatistics.Click += new EventHandler(this.btnStatistics_Click);
+            this.panelTop.Controls.Add(this.btnStatistics);
             this.dataGridView1.AutoGenerateColumns = false;
             this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridView1.AllowUserToAddRows = false;

@@ -9,7 +9,8 @@ namespace evralia
 {
     /// <summary>
     /// The report template page inside the main window: the user's templates, and a panel to add
-    /// one from a template file, whose first page is drawn into a PNG thumbnail beside it.
+    /// one from a template file, whose first page is drawn into a PNG thumbnail beside it. Preview
+    /// shows the selected row's template, and the panel's Preview the picked file before saving.
     /// </summary>
     public class Template : Form
     {
@@ -29,6 +30,8 @@ namespace evralia
         private Button btnLogo;
         private Button btnFile;
         private Button btnSave;
+        private Button btnPreview;
+        private Button btnPreviewFile;
 
         public Template(string userId)
         {
@@ -77,6 +80,34 @@ namespace evralia
             {
                 txtPath.Text = file;
             }
+        }
+
+        /// <summary>
+        /// Previews the selected template row with its contact values.
+        /// </summary>
+        private void btnPreview_Click(object sender, EventArgs e)
+        {
+            if (dataGridView1.CurrentRow == null)
+            {
+                ShowMessage(MessageWordsHelper.IsChinese ? "请选择模板！" : "Please choose a template!");
+                return;
+            }
+            ShowTemplate show = new ShowTemplate(Convert.ToInt32(dataGridView1.CurrentRow.Cells["id"].Value));
+            show.ShowDialog();
+        }
+
+        /// <summary>
+        /// Previews the picked template file before it is saved.
+        /// </summary>
+        private void btnPreviewFile_Click(object sender, EventArgs e)
+        {
+            if (txtPath.Text == "")
+            {
+                ShowMessage(MessageWordsHelper.IsChinese ? "请选择模板文件！" : "Please choose a template file!");
+                return;
+            }
+            ShowTemplate show = new ShowTemplate(txtPath.Text);
+            show.ShowDialog();
         }
 
         /// <summary>
@@ -219,9 +250,23 @@ namespace evralia
             this.btnLogo = PanelButton("btnLogo", "浏览", new Point(280, 50 + 5 * 40), 65);
             this.btnFile = PanelButton("btnFile", "浏览", new Point(280, 50 + 6 * 40), 65);
             this.btnSave = PanelButton("btnSave", "保存", new Point(135, 50 + 7 * 40 + 10), 100);
+            this.btnPreviewFile = PanelButton("btnPreviewFile", "预览", new Point(245, 50 + 7 * 40 + 10), 100);
             this.btnLogo.Click += new EventHandler(this.btnLogo_Click);
             this.btnFile.Click += new EventHandler(this.btnFile_Click);
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
+            this.btnPreviewFile.Click += new EventHandler(this.btnPreviewFile_Click);
+            this.btnPreview = new Button();
+            this.btnPreview.Name = "btnPreview";
+            this.btnPreview.Text = "预览";
+            this.btnPreview.Location = new Point(190, 12);
+            this.btnPreview.Size = new Size(90, 28);
+            this.btnPreview.BackColor = Color.FromArgb(73, 208, 203);
+            this.btnPreview.ForeColor = Color.White;
+            this.btnPreview.FlatStyle = FlatStyle.Flat;
+            this.btnPreview.FlatAppearance.BorderSize = 0;
+            this.btnPreview.Cursor = Cursors.Hand;
+            this.btnPreview.Click += new EventHandler(this.btnPreview_Click);
+            this.panelTop.Controls.Add(this.btnPreview);
             this.panelAdd.Dock = DockStyle.Right;
             this.panelAdd.Width = 370;
             this.panelAdd.Name = "panelAdd";

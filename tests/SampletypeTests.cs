@@ -52,5 +52,16 @@ namespace evralia.Tests
             Assert.Equal("共 13 条    第 2 / 2 页", Support.Find<Label>(pager, "labelInfo").Text);
             form.Close();
         }
+
+        [Fact]
+        public void TheResultExplanationPageOpensTheStatistics()
+        {
+            ResultExplainList page = new ResultExplainList();
+            page.Show();
+            int closed;
+            Assert.Empty(Support.AnswerDialogs(() => Support.Find<Button>(page, "btnStatistics").PerformClick(), out closed));
+            Assert.Equal(1, closed);
+            page.Close();
+        }
     }
 }

@@ -57,5 +57,25 @@ namespace evralia.Tests
             Assert.Contains("联系人：", texts);
             form.Close();
         }
+
+        [Fact]
+        public void TheTemplatePagePreviewsTheSelectedRowOrThePickedFileAndRefusesWithoutOne()
+        {
+            Template page = new Template("1");
+            page.Show();
+            int closed;
+            Assert.Empty(Support.AnswerDialogs(() => Support.Find<Button>(page, "btnPreview").PerformClick(), out closed));
+            Assert.Equal(1, closed);
+            Assert.Equal(new[] { "请选择模板文件！" }, Support.AnswerDialogs(() => Support.Find<Button>(page, "btnPreviewFile").PerformClick()));
+            Support.Find<TextBox>(page, "txtPath").Text = "templates/report.xml";
+            Assert.Empty(Support.AnswerDialogs(() => Support.Find<Button>(page, "btnPreviewFile").PerformClick(), out closed));
+            Assert.Equal(1, closed);
+            page.Close();
+
+            Template empty = new Template("2");
+            empty.Show();
+            Assert.Equal(new[] { "请选择模板！" }, Support.AnswerDialogs(() => Support.Find<Button>(empty, "btnPreview").PerformClick()));
+            empty.Close();
+        }
     }
 }
