@@ -169,7 +169,6 @@ namespace evralia
 		}
 		private void button1_Click(object sender, EventArgs e)
 		{
-			base.Dispose();
 			base.Close();
 		}
 		private void Control_MouseUp(object sender, MouseEventArgs e)

@@ -21,7 +21,6 @@ namespace evralia
         }
         private void button1_Click(object sender, EventArgs e)
         {
-            Dispose();
             this.Close();
         }
         //窗体大小改变事件改变窗体区域路径

@@ -80,13 +80,11 @@ namespace evralia
 
         private void savecancle_Click(object sender, EventArgs e)
         {
-            Dispose();
             this.Close();
         }
 
         private void button1_Click(object sender, EventArgs e)
         {
-            Dispose();
             this.Close();
         }
     }

@@ -45,6 +45,24 @@ namespace evralia.Tests
         }
 
         [Fact]
+        public void ClosingTheDialogsOfAPageLeavesThePageUsable()
+        {
+            int closed;
+            Main main = Start(out closed);
+            Control page = Support.Find<Panel>(main, "panel3").Controls[0];
+            foreach (string button in new[] { "btnAdd", "btnEdit" })
+            {
+                Support.CloseWithItsButton(() => Support.Find<Button>(page, button).PerformClick(), "button1");
+                Assert.True(Support.AcceptsInput(page));
+            }
+            Support.Click(Support.Find<PictureBox>(main, "setmbbox"));
+            page = Support.Find<Panel>(main, "panel3").Controls[0];
+            Support.CloseWithItsButton(() => Support.Find<Button>(page, "btnPreview").PerformClick(), "button1");
+            Assert.True(Support.AcceptsInput(page));
+            main.Close();
+        }
+
+        [Fact]
         public void ANewerDatabaseVersionOffersTheUpdateOnStart()
         {
             MySqlHelper.ExecuteSql("update sh_version set version = '1.0.1'");

@@ -88,6 +88,47 @@ namespace evralia.Tests
             return messages;
         }
 
+        /// <summary>
+        /// Clicks a control that has no PerformClick, such as a PictureBox.
+        /// </summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs the action and closes the modal dialog it opens with the dialog's own button.
+        /// </summary>
+        public static void CloseWithItsButton(Action action, string button)
+        {
+            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Modal);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    Find<Button>(dialog, button).PerformClick();
+                }
+            };
+            timer.Start();
+            action();
+            timer.Dispose();
+        }
+
+        /// <summary>
+        /// Whether the window system still passes input to the control's window: Mono keeps a
+        /// page disabled when a modal dialog over it ends badly.
+        /// </summary>
+        public static bool AcceptsInput(Control control)
+        {
+            Type xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+            return (bool)xplat.GetMethod("IsEnabled", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
+                .Invoke(null, new object[] { control.Handle });
+        }
+
         public static List<string> AnswerDialogs(Action action)
         {
             int closed;
