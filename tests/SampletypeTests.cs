@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -30,10 +31,17 @@ namespace evralia.Tests
             string[] second = Rows(form);
 
             Assert.Equal(10, first.Length);
-            Assert.Equal(new[] { "甲状腺/血清", "甲状腺/全血", "肾功能/血浆", "肾功能/血清", "肝功能/血清", "肝功能/血浆", "胰腺炎/血清",
-                "胰腺炎/全血", "心肌损伤/血清", "心肌损伤/血浆", "炎症/血清", "炎症/全血", "孕酮/血清" }.OrderBy(s => s), first.Concat(second).OrderBy(s => s));
-            Assert.Equal(Enumerable.Repeat(1.0, 10), firstCounts);
             Assert.Equal(new[] { 11.0, 12.0, 13.0 }, counts.Points.Select(p => p.XValue));
+            // Each row's count is the chart point of the same place: deleted tests don't count.
+            Dictionary<string, double> expected = new[] { "甲状腺/全血", "肾功能/血浆", "肾功能/血清", "肝功能/血浆", "胰腺炎/血清",
+                "胰腺炎/全血", "心肌损伤/血清", "心肌损伤/血浆", "炎症/血清", "孕酮/血清" }.ToDictionary(p => p, p => 1.0);
+            expected["甲状腺/血清"] = 2;
+            expected["肝功能/血清"] = 3;
+            expected["炎症/全血"] = 2;
+            Dictionary<string, double> shown = first.Concat(second)
+                .Zip(firstCounts.Concat(counts.Points.Select(p => p.YValues[0])), (pair, count) => new { pair, count })
+                .ToDictionary(x => x.pair, x => x.count);
+            Assert.Equal(expected.OrderBy(x => x.Key), shown.OrderBy(x => x.Key));
             form.Close();
         }
 
