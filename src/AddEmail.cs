@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
@@ -8,13 +7,9 @@ namespace evralia
     /// <summary>
     /// Binds a e-mail address to the account userId: its sh_user.email is set to what is typed.
     /// </summary>
-    public class AddEmail : Form
+    public class AddEmail : DialogForm
     {
-        private Label labelTitle;
-        private Label labelEmail;
         private TextBox textEmail;
-        private Button buttonSave;
-        private Button buttonCancel;
 
         private string userId;
 
@@ -26,85 +21,20 @@ namespace evralia
 
         private void buttonSave_Click(object sender, EventArgs e)
         {
-            if (textEmail.Text == "")
+            if (AnyEmpty(textEmail))
             {
-                MessageShow empty = new MessageShow(MessageWordsHelper.EmptyWordTip(), "");
-                empty.ShowDialog();
                 return;
             }
-            try
-            {
-                MySqlHelper.ExecuteSql("update sh_user set email = @value where user_id = @id",
-                    new MySqlParameter("@value", textEmail.Text), new MySqlParameter("@id", userId));
-                this.DialogResult = DialogResult.OK;
-                MessageShow ms = new MessageShow(MessageWordsHelper.SaveSuccessWordTip(), "");
-                ms.ShowDialog();
-            }
-            catch
-            {
-                MessageShow ms = new MessageShow(MessageWordsHelper.SaveFailWordTip(), "");
-                ms.ShowDialog();
-            }
-        }
-
-        private void buttonCancel_Click(object sender, EventArgs e)
-        {
-            this.Close();
+            SaveRows(null, "update sh_user set email = @value where user_id = @id",
+                new MySqlParameter("@value", textEmail.Text), new MySqlParameter("@id", userId));
         }
 
         private void InitializeComponent()
         {
-            this.labelTitle = new Label();
-            this.labelEmail = new Label();
-            this.textEmail = new TextBox();
-            this.buttonSave = new Button();
-            this.buttonCancel = new Button();
-            this.SuspendLayout();
-            this.labelTitle.Location = new Point(20, 15);
-            this.labelTitle.Size = new Size(320, 24);
-            this.labelTitle.Font = new Font("宋体", 11F, FontStyle.Bold);
-            this.labelTitle.Text = "绑定邮箱";
-            this.labelTitle.Name = "labelTitle";
-            this.labelEmail.Location = new Point(20, 56);
-            this.labelEmail.Size = new Size(100, 20);
-            this.labelEmail.TextAlign = ContentAlignment.MiddleRight;
-            this.labelEmail.Text = "邮箱：";
-            this.labelEmail.Name = "labelEmail";
-            this.textEmail.Location = new Point(125, 56);
-            this.textEmail.Size = new Size(210, 26);
-            this.textEmail.Name = "textEmail";
-            this.buttonSave.Location = new Point(90, 106);
-            this.buttonSave.Size = new Size(80, 30);
-            this.buttonSave.Text = "保存";
-            this.buttonSave.BackColor = Color.FromArgb(73, 208, 203);
-            this.buttonSave.ForeColor = Color.White;
-            this.buttonSave.FlatStyle = FlatStyle.Flat;
-            this.buttonSave.Name = "buttonSave";
-            this.buttonSave.Click += new EventHandler(this.buttonSave_Click);
-            this.buttonCancel.Location = new Point(190, 106);
-            this.buttonCancel.Size = new Size(80, 30);
-            this.buttonCancel.Text = "取消";
-            this.buttonCancel.FlatStyle = FlatStyle.Flat;
-            this.buttonCancel.Name = "buttonCancel";
-            this.buttonCancel.Click += new EventHandler(this.buttonCancel_Click);
-            this.AcceptButton = this.buttonSave;
-            this.CancelButton = this.buttonCancel;
-            this.BackColor = Color.White;
-            this.ClientSize = new Size(360, 151);
-            this.Controls.Add(this.labelTitle);
-            this.Controls.Add(this.labelEmail);
-            this.Controls.Add(this.textEmail);
-            this.Controls.Add(this.buttonSave);
-            this.Controls.Add(this.buttonCancel);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "绑定邮箱";
-            this.Name = "AddEmail";
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            this.AddTitle("绑定邮箱");
+            this.textEmail = this.AddField("Email", "邮箱：", 56);
+            this.AddSaveButtons(106, new EventHandler(this.buttonSave_Click));
+            this.EndDialog("AddEmail", "绑定邮箱", 360, 151);
         }
     }
 }
