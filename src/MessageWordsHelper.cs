@@ -35,5 +35,6 @@ namespace evralia
         public static string EmailNotFoundWordTip() { return Word("没有账户绑定该邮箱！", "No account has this e-mail address!"); }
         public static string UpdateSuccessWordTip() { return Word("更新成功！", "Updated successfully!"); }
         public static string UpdateNotFoundWordTip() { return Word("未找到更新文件！", "The update files were not found!"); }
+        public static string SelectResultWordTip() { return Word("请选择检测结果！", "Please select the results!"); }
     }
 }

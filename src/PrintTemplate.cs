@@ -44,6 +44,8 @@ namespace evralia
         public PrintTemplate(string ids,int num,string userId,string deviceIdList,bool isExport=false,bool isSingle=false)
         {
             InitializeComponent();
+            // The report is laid out on Bounds: the whole page on .NET, less the margins on Mono.
+            printDocument1.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
             // Export mode shows only the save-image button. Otherwise only the preview and print
             // buttons are shown.
             if(isExport)
@@ -1506,7 +1508,12 @@ namespace evralia
             // The whole grown panel is captured before the folder dialog opens, so the image
             // matches what was on screen at the moment of the click.
             Bitmap a = new Bitmap(panel1.ClientRectangle.Width, panel1.ClientRectangle.Height);
-            panel1.DrawToBitmap(a, panel1.ClientRectangle);
+            // Mono's DrawToBitmap draws no child controls, so the page handler draws the report
+            // on the bitmap as a single page as tall as the panel.
+            Graphics ga = Graphics.FromImage(a);
+            ga.Clear(Color.White);
+            maxHeight = ratioHeight = a.Height;
+            printDocument1_PrintPage(printDocument1, new PrintPageEventArgs(ga, panel1.ClientRectangle, panel1.ClientRectangle, printDocument1.DefaultPageSettings));
             FolderBrowserDialog fb2 = new FolderBrowserDialog();
             fb2.Description = "请选择文件路径";
             if (fb2.ShowDialog() == DialogResult.OK)

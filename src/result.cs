@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
@@ -7,8 +9,8 @@ namespace evralia
 {
     /// <summary>
     /// The results page inside the main window: one row per result (sh_test_info_results) of the
-    /// user's devices, or of one device, each with a check box. The top bar keeps room on the
-    /// right for buttons that act on the checked rows.
+    /// user's devices, or of one device, each with a check box. The top bar's buttons open the
+    /// report of the checked rows (PrintTemplate).
     /// </summary>
     public class result : Form
     {
@@ -16,6 +18,9 @@ namespace evralia
         string DeviceId = null;
         private Panel panelTop;
         private Label labelTitle;
+        private Button btnPrint;
+        private Button btnBatchPrint;
+        private Button btnExport;
         private DataGridView dataGridView1;
         private DataGridViewCheckBoxColumn check;
 
@@ -36,7 +41,7 @@ namespace evralia
         /// </summary>
         public void LoadData()
         {
-            string sql = "select B.id, A.test_id, A.project_name, A.serial_no, A.sample_no, A.pet_name, A.master_name, B.child_name, B.result_value, B.result_unit, "
+            string sql = "select B.id, A.test_id, A.device_id, A.project_name, A.serial_no, A.sample_no, A.pet_name, A.master_name, B.child_name, B.result_value, B.result_unit, "
                 + "case when CONCAT(B.reference_min, '-', B.reference_max) = '0.00-0.00' then ' ' else CONCAT(B.reference_min, '-', B.reference_max) end as reference_data, B.result_pd, A.start_time "
                 + "from sh_test_info_results B inner join sh_test_info A on A.test_id = B.test_id where A.is_del = 0 and ";
             if (DeviceId == "0")
@@ -49,6 +54,67 @@ namespace evralia
             }
             sql += " order by A.start_time desc, B.id";
             dataGridView1.DataSource = MySqlHelper.GetDataSet(sql, new MySqlParameter("@user", UserId), new MySqlParameter("@device", DeviceId)).Tables[0];
+        }
+
+        /// <summary>
+        /// The checked rows, in the grid's order.
+        /// </summary>
+        private List<DataGridViewRow> CheckedRows()
+        {
+            return dataGridView1.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToBoolean(r.Cells["check"].EditedFormattedValue)).ToList();
+        }
+
+        private static string Join(List<DataGridViewRow> rows, string column)
+        {
+            return string.Join(",", rows.Select(r => r.Cells[column].Value.ToString()).Distinct());
+        }
+
+        /// <summary>
+        /// Opens the report of the checked rows: single mode gets the result ids, otherwise the
+        /// ids of their whole tests. An empty selection is refused.
+        /// </summary>
+        private void OpenReport(bool isExport, bool isSingle)
+        {
+            List<DataGridViewRow> rows = CheckedRows();
+            if (rows.Count == 0)
+            {
+                MessageShow messageshow = new MessageShow(MessageWordsHelper.SelectResultWordTip(), "");
+                messageshow.ShowDialog();
+                return;
+            }
+            string tests = Join(rows, "test_id");
+            PrintTemplate print = new PrintTemplate(isSingle ? Join(rows, "id") : tests, tests.Split(',').Length, UserId, Join(rows, "device_id"), isExport, isSingle);
+            print.Show();
+        }
+
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            OpenReport(false, true);
+        }
+
+        private void btnBatchPrint_Click(object sender, EventArgs e)
+        {
+            OpenReport(false, false);
+        }
+
+        private void btnExport_Click(object sender, EventArgs e)
+        {
+            OpenReport(true, false);
+        }
+
+        private static Button PageButton(string name, string text, int x)
+        {
+            Button button = new Button();
+            button.Name = name;
+            button.Text = text;
+            button.Location = new Point(x, 10);
+            button.Size = new Size(100, 32);
+            button.BackColor = Color.FromArgb(73, 208, 203);
+            button.ForeColor = Color.White;
+            button.FlatStyle = FlatStyle.Flat;
+            button.FlatAppearance.BorderSize = 0;
+            button.Cursor = Cursors.Hand;
+            return button;
         }
 
         private static DataGridViewTextBoxColumn Column(string field, string header, int width)
@@ -66,6 +132,9 @@ namespace evralia
         {
             this.panelTop = new Panel();
             this.labelTitle = new Label();
+            this.btnPrint = PageButton("btnPrint", "打印", 200);
+            this.btnBatchPrint = PageButton("btnBatchPrint", "批量打印", 310);
+            this.btnExport = PageButton("btnExport", "导出", 420);
             this.dataGridView1 = new DataGridView();
             this.check = new DataGridViewCheckBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
@@ -76,10 +145,16 @@ namespace evralia
             this.labelTitle.Font = new Font("宋体", 12F, FontStyle.Bold);
             this.labelTitle.Text = "明细查询";
             this.labelTitle.Name = "labelTitle";
+            this.btnPrint.Click += new EventHandler(this.btnPrint_Click);
+            this.btnBatchPrint.Click += new EventHandler(this.btnBatchPrint_Click);
+            this.btnExport.Click += new EventHandler(this.btnExport_Click);
             this.panelTop.Dock = DockStyle.Top;
             this.panelTop.Height = 52;
             this.panelTop.Name = "panelTop";
             this.panelTop.Controls.Add(this.labelTitle);
+            this.panelTop.Controls.Add(this.btnPrint);
+            this.panelTop.Controls.Add(this.btnBatchPrint);
+            this.panelTop.Controls.Add(this.btnExport);
             this.check.Name = "check";
             this.check.HeaderText = "选择";
             this.check.FillWeight = 50;
@@ -95,6 +170,7 @@ namespace evralia
                 this.check,
                 Column("id", "id", 50),
                 Column("test_id", "test_id", 50),
+                Column("device_id", "device_id", 50),
                 Column("project_name", "检测项目", 90),
                 Column("serial_no", "流水号", 120),
                 Column("sample_no", "样本号", 70),
@@ -108,6 +184,7 @@ namespace evralia
                 Column("start_time", "检测时间", 160)});
             this.dataGridView1.Columns["id"].Visible = false;
             this.dataGridView1.Columns["test_id"].Visible = false;
+            this.dataGridView1.Columns["device_id"].Visible = false;
             this.dataGridView1.Dock = DockStyle.Fill;
             this.dataGridView1.Name = "dataGridView1";
             this.BackColor = Color.White;
