@@ -1102,8 +1102,8 @@ namespace evralia
                 
                 // Page count is the lowest control bottom divided by the page slice height,
                 // rounded up. For example, maxHeight 2500 with ratioHeight 1161 gives ceil(2.15) =
-                // 3 pages. Both values are set by print_show_Click or btn_Print_Click before
-                // printing starts, so this handler must only run through those two paths.
+                // 3 pages. Both values are set by print_show_Click, btn_Print_Click or
+                // btn_export_Click before this handler runs, so it must only run through those.
                 pageCount = (int)Math.Ceiling((double)maxHeight / (double)ratioHeight);
                 if (currentIndex < pageCount)
                     {
