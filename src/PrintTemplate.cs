@@ -411,9 +411,9 @@ namespace evralia
                     }                   
                     #endregion
                     
-                    // The panel grows by the sum of all region offsets. The export bitmap and the
-                    // print page count both take their height from this panel.
-                    panel1.Height = 1111 + offsetChart + offsetTable + offsetExplainText + offsetMeaningText+ offsetResultText;                    
+                    // The panel grows by the sum of all region offsets, scaled by ratio as the
+                    // items they shift are. The export bitmap takes its height from this panel.
+                    panel1.Height = 1111 + (int)((offsetChart + offsetTable + offsetExplainText + offsetMeaningText+ offsetResultText) * ratio);                    
                     #endregion
                     foreach (DrawItem item in listItem)
                     {
