@@ -36,5 +36,8 @@ namespace evralia
         public static string UpdateSuccessWordTip() { return Word("更新成功！", "Updated successfully!"); }
         public static string UpdateNotFoundWordTip() { return Word("未找到更新文件！", "The update files were not found!"); }
         public static string SelectResultWordTip() { return Word("请选择检测结果！", "Please select the results!"); }
+        public static string SelectTemplateWordTip() { return Word("请选择模板！", "Please choose a template!"); }
+        public static string SelectTemplateFileWordTip() { return Word("请选择模板文件！", "Please choose a template file!"); }
+        public static string TemplateNameWordTip() { return Word("请输入模板名称！", "Please enter the template name!"); }
     }
 }

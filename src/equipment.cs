@@ -9,16 +9,10 @@ namespace evralia
     /// The device page inside the main window: the devices linked to the user, with buttons to
     /// add a device, edit the selected one and show its results.
     /// </summary>
-    public class equipment : Form
+    public class equipment : PageForm
     {
         string UserId = null;
         Main MainForm = null;
-        private Panel panelTop;
-        private Label labelTitle;
-        private Button btnAdd;
-        private Button btnEdit;
-        private Button btnResult;
-        private DataGridView dataGridView1;
 
         public equipment(string userId, Main main)
         {
@@ -82,67 +76,14 @@ namespace evralia
             MainForm.resultboxClick(deviceId);
         }
 
-        private static Button PageButton(string name, string text, int x)
-        {
-            Button button = new Button();
-            button.Name = name;
-            button.Text = text;
-            button.Location = new Point(x, 10);
-            button.Size = new Size(100, 32);
-            button.BackColor = Color.FromArgb(73, 208, 203);
-            button.ForeColor = Color.White;
-            button.FlatStyle = FlatStyle.Flat;
-            button.FlatAppearance.BorderSize = 0;
-            button.Cursor = Cursors.Hand;
-            return button;
-        }
-
-        private static DataGridViewTextBoxColumn Column(string field, string header, int width)
-        {
-            DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-            column.Name = field;
-            column.DataPropertyName = field;
-            column.HeaderText = header;
-            column.FillWeight = width;
-            return column;
-        }
-
         private void InitializeComponent()
         {
-            this.panelTop = new Panel();
-            this.labelTitle = new Label();
-            this.btnAdd = PageButton("btnAdd", "添加设备", 200);
-            this.btnEdit = PageButton("btnEdit", "编辑设备", 310);
-            this.btnResult = PageButton("btnResult", "查看结果", 420);
-            this.dataGridView1 = new DataGridView();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
-            this.panelTop.SuspendLayout();
-            this.SuspendLayout();
-            this.labelTitle.Location = new Point(16, 14);
-            this.labelTitle.Size = new Size(160, 24);
-            this.labelTitle.Font = new Font("宋体", 12F, FontStyle.Bold);
-            this.labelTitle.Text = "设备列表";
-            this.labelTitle.Name = "labelTitle";
-            this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
-            this.btnEdit.Click += new EventHandler(this.btnEdit_Click);
-            this.btnResult.Click += new EventHandler(this.btnResult_Click);
-            this.panelTop.Dock = DockStyle.Top;
-            this.panelTop.Height = 52;
-            this.panelTop.Name = "panelTop";
-            this.panelTop.Controls.Add(this.labelTitle);
-            this.panelTop.Controls.Add(this.btnAdd);
-            this.panelTop.Controls.Add(this.btnEdit);
-            this.panelTop.Controls.Add(this.btnResult);
-            this.dataGridView1.AutoGenerateColumns = false;
-            this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.dataGridView1.AllowUserToAddRows = false;
-            this.dataGridView1.AllowUserToDeleteRows = false;
+            this.BeginPage("设备列表");
+            this.AddTopButton("btnAdd", "添加设备", new Rectangle(200, 10, 100, 32), new EventHandler(this.btnAdd_Click));
+            this.AddTopButton("btnEdit", "编辑设备", new Rectangle(310, 10, 100, 32), new EventHandler(this.btnEdit_Click));
+            this.AddTopButton("btnResult", "查看结果", new Rectangle(420, 10, 100, 32), new EventHandler(this.btnResult_Click));
             this.dataGridView1.ReadOnly = true;
             this.dataGridView1.MultiSelect = false;
-            this.dataGridView1.RowHeadersVisible = false;
-            this.dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridView1.BackgroundColor = Color.White;
-            this.dataGridView1.RowTemplate.Height = 30;
             this.dataGridView1.Columns.AddRange(new DataGridViewColumn[] {
                 Column("device_id", "device_id", 60),
                 Column("device_no", "设备编号", 100),
@@ -154,19 +95,7 @@ namespace evralia
                 Column("app_version", "软件版本", 80),
                 Column("last_time", "最后使用时间", 160)});
             this.dataGridView1.Columns["device_id"].Visible = false;
-            this.dataGridView1.Dock = DockStyle.Fill;
-            this.dataGridView1.Name = "dataGridView1";
-            this.BackColor = Color.White;
-            this.ClientSize = new Size(1000, 600);
-            this.Font = new Font("宋体", 10.5F);
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.Controls.Add(this.dataGridView1);
-            this.Controls.Add(this.panelTop);
-            this.Name = "equipment";
-            this.Text = "设备";
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
-            this.panelTop.ResumeLayout(false);
-            this.ResumeLayout(false);
+            this.EndPage("equipment", "设备");
         }
     }
 }

@@ -12,17 +12,10 @@ namespace evralia
     /// user's devices, or of one device, each with a check box. The top bar's buttons open the
     /// report of the checked rows (PrintTemplate).
     /// </summary>
-    public class result : Form
+    public class result : PageForm
     {
         string UserId = null;
         string DeviceId = null;
-        private Panel panelTop;
-        private Label labelTitle;
-        private Button btnPrint;
-        private Button btnBatchPrint;
-        private Button btnExport;
-        private DataGridView dataGridView1;
-        private DataGridViewCheckBoxColumn check;
 
         /// <summary>
         /// deviceId "0" shows the results of all the user's devices; any other value those of
@@ -78,8 +71,7 @@ namespace evralia
             List<DataGridViewRow> rows = CheckedRows();
             if (rows.Count == 0)
             {
-                MessageShow messageshow = new MessageShow(MessageWordsHelper.SelectResultWordTip(), "");
-                messageshow.ShowDialog();
+                ShowMessage(MessageWordsHelper.SelectResultWordTip());
                 return;
             }
             string tests = Join(rows, "test_id");
@@ -102,72 +94,18 @@ namespace evralia
             OpenReport(true, false);
         }
 
-        private static Button PageButton(string name, string text, int x)
-        {
-            Button button = new Button();
-            button.Name = name;
-            button.Text = text;
-            button.Location = new Point(x, 10);
-            button.Size = new Size(100, 32);
-            button.BackColor = Color.FromArgb(73, 208, 203);
-            button.ForeColor = Color.White;
-            button.FlatStyle = FlatStyle.Flat;
-            button.FlatAppearance.BorderSize = 0;
-            button.Cursor = Cursors.Hand;
-            return button;
-        }
-
-        private static DataGridViewTextBoxColumn Column(string field, string header, int width)
-        {
-            DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-            column.Name = field;
-            column.DataPropertyName = field;
-            column.HeaderText = header;
-            column.FillWeight = width;
-            column.ReadOnly = true;
-            return column;
-        }
-
         private void InitializeComponent()
         {
-            this.panelTop = new Panel();
-            this.labelTitle = new Label();
-            this.btnPrint = PageButton("btnPrint", "打印", 200);
-            this.btnBatchPrint = PageButton("btnBatchPrint", "批量打印", 310);
-            this.btnExport = PageButton("btnExport", "导出", 420);
-            this.dataGridView1 = new DataGridView();
-            this.check = new DataGridViewCheckBoxColumn();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
-            this.panelTop.SuspendLayout();
-            this.SuspendLayout();
-            this.labelTitle.Location = new Point(16, 14);
-            this.labelTitle.Size = new Size(160, 24);
-            this.labelTitle.Font = new Font("宋体", 12F, FontStyle.Bold);
-            this.labelTitle.Text = "明细查询";
-            this.labelTitle.Name = "labelTitle";
-            this.btnPrint.Click += new EventHandler(this.btnPrint_Click);
-            this.btnBatchPrint.Click += new EventHandler(this.btnBatchPrint_Click);
-            this.btnExport.Click += new EventHandler(this.btnExport_Click);
-            this.panelTop.Dock = DockStyle.Top;
-            this.panelTop.Height = 52;
-            this.panelTop.Name = "panelTop";
-            this.panelTop.Controls.Add(this.labelTitle);
-            this.panelTop.Controls.Add(this.btnPrint);
-            this.panelTop.Controls.Add(this.btnBatchPrint);
-            this.panelTop.Controls.Add(this.btnExport);
-            this.check.Name = "check";
-            this.check.HeaderText = "选择";
-            this.check.FillWeight = 50;
-            this.dataGridView1.AutoGenerateColumns = false;
-            this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.dataGridView1.AllowUserToAddRows = false;
-            this.dataGridView1.AllowUserToDeleteRows = false;
-            this.dataGridView1.RowHeadersVisible = false;
-            this.dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridView1.BackgroundColor = Color.White;
-            this.dataGridView1.RowTemplate.Height = 30;
+            this.BeginPage("明细查询");
+            this.AddTopButton("btnPrint", "打印", new Rectangle(200, 10, 100, 32), new EventHandler(this.btnPrint_Click));
+            this.AddTopButton("btnBatchPrint", "批量打印", new Rectangle(310, 10, 100, 32), new EventHandler(this.btnBatchPrint_Click));
+            this.AddTopButton("btnExport", "导出", new Rectangle(420, 10, 100, 32), new EventHandler(this.btnExport_Click));
+            DataGridViewCheckBoxColumn check = new DataGridViewCheckBoxColumn();
+            check.Name = "check";
+            check.HeaderText = "选择";
+            check.FillWeight = 50;
             this.dataGridView1.Columns.AddRange(new DataGridViewColumn[] {
-                this.check,
+                check,
                 Column("id", "id", 50),
                 Column("test_id", "test_id", 50),
                 Column("device_id", "device_id", 50),
@@ -185,19 +123,7 @@ namespace evralia
             this.dataGridView1.Columns["id"].Visible = false;
             this.dataGridView1.Columns["test_id"].Visible = false;
             this.dataGridView1.Columns["device_id"].Visible = false;
-            this.dataGridView1.Dock = DockStyle.Fill;
-            this.dataGridView1.Name = "dataGridView1";
-            this.BackColor = Color.White;
-            this.ClientSize = new Size(1000, 600);
-            this.Font = new Font("宋体", 10.5F);
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.Controls.Add(this.dataGridView1);
-            this.Controls.Add(this.panelTop);
-            this.Name = "result";
-            this.Text = "明细查询";
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
-            this.panelTop.ResumeLayout(false);
-            this.ResumeLayout(false);
+            this.EndPage("result", "明细查询");
         }
     }
 }
