@@ -62,7 +62,6 @@ namespace evralia
                     series.Points.AddXY(x[i], value);
                 }
             }
-            chart.Invalidate();
         }
 
         /// <summary>

@@ -67,7 +67,6 @@ namespace evralia
             {
                 series.Points.AddXY(start + i + 1, Convert.ToInt32(page.Rows[i]["num"]));
             }
-            this.chart1.Invalidate();
         }
         private void pager11_PageChanged(object sender, EventArgs e)
         {

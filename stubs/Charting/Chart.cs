@@ -20,7 +20,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             ChartAreas = new Collection<ChartArea>();
             Legends = new Collection<Legend>();
-            Series = new Collection<Series>();
+            Series = new SeriesCollection(this);
             PaletteCustomColors = new Color[0];
             BackColor = Color.White;
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
@@ -31,6 +31,26 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Collection<Legend> Legends { get; private set; }
 
         public Collection<Series> Series { get; private set; }
+
+        /// <summary>
+        /// A series added to the chart has the chart redrawn when its points change.
+        /// </summary>
+        private class SeriesCollection : Collection<Series>
+        {
+            private readonly Chart chart;
+
+            public SeriesCollection(Chart chart)
+            {
+                this.chart = chart;
+            }
+
+            protected override void InsertItem(int index, Series item)
+            {
+                base.InsertItem(index, item);
+                item.Points.Owner = chart;
+                chart.Invalidate();
+            }
+        }
 
         public ChartColorPalette Palette { get; set; }
 
