@@ -16,6 +16,7 @@ namespace evralia
             InitializeComponent();
             labelTitle.Text = string.IsNullOrEmpty(title) ? MessageWordsHelper.RemindWordTip() : title;
             labelMessage.Text = message;
+            this.Text = labelTitle.Text;
         }
 
         private void buttonOk_Click(object sender, EventArgs e)
