@@ -125,7 +125,7 @@ namespace evralia
                     }
                     // Size is required here. With only a name, f[1] throws
                     // IndexOutOfRangeException.
-                    item.Font = new Font(f[0], float.Parse(f[1]), fs);
+                    item.Font = new Font(f[0], float.Parse(f[1], System.Globalization.CultureInfo.InvariantCulture), fs);
                     items.Add(item);
                 }
                 else if (type == "Line")
@@ -192,7 +192,7 @@ namespace evralia
                         fs |= FontStyle.Underline;
                     }
                     // As with static text, the font size part is required.
-                    item.Font = new Font(f[0], float.Parse(f[1]), fs);
+                    item.Font = new Font(f[0], float.Parse(f[1], System.Globalization.CultureInfo.InvariantCulture), fs);
 
                     items.Add(item);
                 }
@@ -225,7 +225,7 @@ namespace evralia
                     float fontSize = 10.5f;
                     if(f.Length>1)
                     {
-                        fontSize = float.Parse(f[1]);
+                        fontSize = float.Parse(f[1], System.Globalization.CultureInfo.InvariantCulture);
                     }
                     item.Font = new Font(f[0], fontSize, fs);
 
@@ -258,7 +258,7 @@ namespace evralia
                     float fontSize = 10.5f;
                     if (f.Length > 1)
                     {
-                        fontSize = float.Parse(f[1]);
+                        fontSize = float.Parse(f[1], System.Globalization.CultureInfo.InvariantCulture);
                     }
                     item.Font = new Font(f[0], fontSize, fs);
                     items.Add(item);
@@ -292,7 +292,7 @@ namespace evralia
                     float fontSize = 10.5f;
                     if (f.Length > 1)
                     {
-                        fontSize = float.Parse(f[1]);
+                        fontSize = float.Parse(f[1], System.Globalization.CultureInfo.InvariantCulture);
                     }
                     item.Font = new Font(f[0], fontSize, fs);
 
@@ -315,19 +315,22 @@ namespace evralia
                     DrawText t = item as DrawText;
                     // Location is the top-left corner of the text. Size is not used for wrapping
                     // or clipping.
-                    graphics.DrawString(t.Text, t.Font, new SolidBrush(t.Color), t.Location);
+                    using (SolidBrush brush = new SolidBrush(t.Color))
+                        graphics.DrawString(t.Text, t.Font, brush, t.Location);
                 }
                 else if (item.Type == DrawItemType.Line)
                 {
                     DrawLine t = item as DrawLine;
-                    graphics.DrawLine(new Pen(new SolidBrush(t.Color), t.Width), t.Point1, t.Point2);
+                    using (Pen pen = new Pen(t.Color, t.Width))
+                        graphics.DrawLine(pen, t.Point1, t.Point2);
                 }
                 else if (item.Type == DrawItemType.Image)
                 {
                     DrawImage t = item as DrawImage;
                     // The image is drawn at its own size and resolution; the item's Size is not
                     // applied.
-                    graphics.DrawImage(Image.FromFile(t.ImageSrc), t.Location);
+                    using (Image image = Image.FromFile(t.ImageSrc))
+                        graphics.DrawImage(image, t.Location);
                 }
             }
         }
@@ -346,9 +349,10 @@ namespace evralia
 
         /// <summary>
         /// Writes items in the order given. GetDrawItem shifts only items read after a Page
-        /// element, so the page should come first. Locations are written as the item holds them,
-        /// and GetDrawItem adds the page offset to text, line, image and table label positions when
-        /// reading. Dispatch here is by runtime class, not by Type.
+        /// element, so the page should come first. Text, line, image and table label positions are
+        /// held with the page offset added (GetDrawItem adds it when reading), so it is taken off
+        /// again here. Texts and paths are written escaped for XML, numbers in the invariant
+        /// culture. Dispatch here is by runtime class, not by Type.
         /// </summary>
         public static string GetXmlString(params DrawItem[] items)
         {
@@ -357,11 +361,13 @@ namespace evralia
             b.Append("\r\n");
             b.Append("<PrintMode Version=\"1.0\">");
             b.Append("\r\n");
+            DrawPage page = new DrawPage();
             foreach (var item in items)
             {
                 if (item is DrawPage)
                 {
                     DrawPage i = item as DrawPage;
+                    page = i;
                     // Margins are written Left,Right,Top,Bottom, the same order GetDrawPage passes
                     // to the Margins constructor. The page Font is the name followed by four style
                     // flags with no size, and GetDrawItem does not read it. Landscape is written
@@ -384,10 +390,10 @@ namespace evralia
                     DrawText i = item as DrawText;
                     // Colour alpha is not written, so it reloads as 255. Font.Size is a float, so
                     // 10.5 is written with its fraction.
-                    b.Append(string.Format("<Item Type=\"Static\" Location=\"{0},{1}\" Font=\"{2},{3},{4},{5},{6}\" Text=\"{7}\" Color=\"{8},{9},{10}\" Size=\"{11},{12}\" />",
-                        i.Location.X, i.Location.Y,
+                    b.Append(string.Format(System.Globalization.CultureInfo.InvariantCulture, "<Item Type=\"Static\" Location=\"{0},{1}\" Font=\"{2},{3},{4},{5},{6}\" Text=\"{7}\" Color=\"{8},{9},{10}\" Size=\"{11},{12}\" />",
+                        i.Location.X - page.Location.X, i.Location.Y - page.Location.Y,
                         i.Font.Name, i.Font.Size, i.Font.Bold ? 1 : 0, i.Font.Italic ? 1 : 0, i.Font.Underline ? 1 : 0,
-                        i.Text, i.Color.R, i.Color.G, i.Color.B,
+                        System.Security.SecurityElement.Escape(i.Text), i.Color.R, i.Color.G, i.Color.B,
                         i.Size.Width, i.Size.Height));
                     b.Append("\r\n");
                 }
@@ -395,8 +401,8 @@ namespace evralia
                 {
                     DrawImage i = item as DrawImage;
                     b.Append(string.Format("<Item Type=\"Image\" Location=\"{0},{1}\" Src=\"{2}\" Size=\"{3},{4}\"  />",
-                        i.Location.X, i.Location.Y,
-                        i.ImageSrc.ToString(),
+                        i.Location.X - page.Location.X, i.Location.Y - page.Location.Y,
+                        System.Security.SecurityElement.Escape(i.ImageSrc.ToString()),
                         i.Size.Width, i.Size.Height));
                     b.Append("\r\n");
                 }
@@ -404,8 +410,8 @@ namespace evralia
                 {
                     DrawLine i = item as DrawLine;
                     b.Append(string.Format("<Item Type=\"Line\" Point1=\"{0},{1}\" Point2=\"{2},{3}\" Color=\"{4},{5},{6}\" Width=\"{7}\" />",
-                        i.Point1.X, i.Point1.Y,
-                        i.Point2.X, i.Point2.Y,
+                        i.Point1.X - page.Location.X, i.Point1.Y - page.Location.Y,
+                        i.Point2.X - page.Location.X, i.Point2.Y - page.Location.Y,
                         i.Color.R, i.Color.G, i.Color.B,
                         i.Width));
                     b.Append("\r\n");
@@ -413,18 +419,18 @@ namespace evralia
                 else if (item is DrawTableLable)
                 {
                     DrawTableLable i = item as DrawTableLable;
-                    b.Append(string.Format("<Item Type=\"TableLable\" Location=\"{0},{1}\" Font=\"{2},{3},{4},{5},{6}\" Text=\"{7}\" Color=\"{8},{9},{10}\" Size=\"{11},{12}\" TableText=\"{13}\"/>",
-                        i.Location.X, i.Location.Y,
+                    b.Append(string.Format(System.Globalization.CultureInfo.InvariantCulture, "<Item Type=\"TableLable\" Location=\"{0},{1}\" Font=\"{2},{3},{4},{5},{6}\" Text=\"{7}\" Color=\"{8},{9},{10}\" Size=\"{11},{12}\" TableText=\"{13}\"/>",
+                        i.Location.X - page.Location.X, i.Location.Y - page.Location.Y,
                         i.Font.Name, i.Font.Size, i.Font.Bold ? 1 : 0, i.Font.Italic ? 1 : 0, i.Font.Underline ? 1 : 0,
-                        i.Text, i.Color.R, i.Color.G, i.Color.B,
-                        i.Size.Width, i.Size.Height, i.TableText
+                        System.Security.SecurityElement.Escape(i.Text), i.Color.R, i.Color.G, i.Color.B,
+                        i.Size.Width, i.Size.Height, System.Security.SecurityElement.Escape(i.TableText)
                         ));
                     b.Append("\r\n");
                 }
                 else if( item is DrawChart)
                 {
                     DrawChart i = item as DrawChart;
-                    b.Append(string.Format("<Item Type=\"DrawChart\" Size=\"{0},{1}\"   Location=\"{2},{3}\"  Color=\"{4},{5},{6}\" Font=\"{7},{8},{9},{10},{11}\"/>",
+                    b.Append(string.Format(System.Globalization.CultureInfo.InvariantCulture, "<Item Type=\"DrawChart\" Size=\"{0},{1}\"   Location=\"{2},{3}\"  Color=\"{4},{5},{6}\" Font=\"{7},{8},{9},{10},{11}\"/>",
                         i.Size.Width, i.Size.Height,
                         i.Location.X, i.Location.Y,
                          i.Color.R, i.Color.G, i.Color.B,
@@ -435,7 +441,7 @@ namespace evralia
                 else if (item is DrawTable)
                 {
                     DrawTable i = item as DrawTable;
-                    b.Append(string.Format("<Item Type=\"DrawTable\" Size=\"{0},{1}\" Location=\"{2},{3}\"  Color=\"{4},{5},{6}\"  Font=\"{7},{8},{9},{10},{11}\"/>",
+                    b.Append(string.Format(System.Globalization.CultureInfo.InvariantCulture, "<Item Type=\"DrawTable\" Size=\"{0},{1}\" Location=\"{2},{3}\"  Color=\"{4},{5},{6}\"  Font=\"{7},{8},{9},{10},{11}\"/>",
                         i.Size.Width, i.Size.Height,
                         i.Location.X, i.Location.Y,
                         i.Color.R, i.Color.G, i.Color.B,
@@ -447,11 +453,11 @@ namespace evralia
                 {
                     DrawTitle i = item as DrawTitle;
                     // The space after "Alig=" is allowed in XML.
-                    b.Append(string.Format("<Item Type=\"DrawTitle\" Size=\"{0},{1}\" Location=\"{2},{3}\"  Color=\"{4},{5},{6}\"  Text=\"{7}\" Alig= \"{8}\"  Font=\"{9},{10},{11},{12},{13}\"/>",
+                    b.Append(string.Format(System.Globalization.CultureInfo.InvariantCulture, "<Item Type=\"DrawTitle\" Size=\"{0},{1}\" Location=\"{2},{3}\"  Color=\"{4},{5},{6}\"  Text=\"{7}\" Alig= \"{8}\"  Font=\"{9},{10},{11},{12},{13}\"/>",
                         i.Size.Width, i.Size.Height,
                         i.Location.X, i.Location.Y,
                         i.Color.R, i.Color.G, i.Color.B,
-                        i.Text, i.Alig,
+                        System.Security.SecurityElement.Escape(i.Text), i.Alig,
                         i.Font.Name, i.Font.Size, i.Font.Bold ? 1 : 0, i.Font.Italic ? 1 : 0, i.Font.Underline ? 1 : 0
                         ));
                     b.Append("\r\n");

@@ -25,12 +25,14 @@ namespace evralia
         public PictureBoxExt()
         {
             InitializeComponent();
+            SetStyle(ControlStyles.Selectable, true);
         }
         
         public PictureBoxExt(System.ComponentModel.IContainer container)
         {
             container.Add(this);
             InitializeComponent();
+            SetStyle(ControlStyles.Selectable, true);
         }
         /// <summary>
         /// A 15x15 pixel grip in the lower-right corner; on a 100x40 box it spans x 85..99 and y
@@ -47,11 +49,12 @@ namespace evralia
         }
         /// <summary>
         /// Records the press point and the current size; every later move is measured against these
-        /// until the mouse is released.
+        /// until the mouse is released. The press gives the box the focus, so that the keyboard
+        /// nudges reach it.
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
-
+            this.Focus();
             this.moving = true;
             offset = new Point(e.X, e.Y);
             size.Width = this.Width;
@@ -162,14 +165,14 @@ namespace evralia
             
         }
         /// <summary>
-        /// The resize cursor shows only on hover, not during a drag; OnMouseDown sets the drag
-        /// cursor afterwards.
+        /// The resize cursor shows only on hover, not during a drag; during a drag the cursor that
+        /// OnMouseDown set is kept.
         /// </summary>
         void SetCursor(int x, int y)
         {
             if (this.moving == false && RecAdjustSize.Contains(x, y))
                 this.Cursor = Cursors.SizeNWSE;
-            else
+            else if (this.moving == false)
                 this.Cursor = Cursors.Default;
         }
 

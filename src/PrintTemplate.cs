@@ -131,6 +131,8 @@ namespace evralia
                     if(System.IO.File.Exists(dr["imagePath"].ToString()))
                     {
                         pb.Image = Image.FromFile(dr["imagePath"].ToString());
+                        Image thumbnail = pb.Image;
+                        pb.Disposed += delegate { thumbnail.Dispose(); };
                     }
                     pb.TabStop = false;
                     pb.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -160,12 +162,13 @@ namespace evralia
             try
             {
                 // g is the form's screen Graphics. All text measuring here and in the print
-                // handler uses it, not the printer's Graphics.
+                // handler uses it, not the printer's Graphics. The previous one is released first.
+                if (g != null) g.Dispose();
                 g = this.CreateGraphics();
                 List<DrawItem> listItem = DrawHelper.GetDrawItem(path);
-                // Old report controls are removed before rebuilding. Otherwise a second template
-                // would be drawn over the first.
-                panel1.Controls.Clear();
+                // Old report controls are removed and released before rebuilding. Otherwise a
+                // second template would be drawn over the first.
+                while (panel1.Controls.Count > 0) panel1.Controls[0].Dispose();
 
                 #region 检测字符个数 ，添加offset               
                 // Ids is put into the IN list exactly as given, so it must be a comma-separated
@@ -487,7 +490,7 @@ namespace evralia
                             {
                                 point_y = point_y + offsetResultText;
                             }
-                            label.Location = new Point(dt1.Point1.X, point_y);
+                            label.Location = new Point(Math.Min(dt1.Point1.X, dt1.Point2.X), point_y + Math.Min(0, dt1.Point2.Y - dt1.Point1.Y));
                             // A line becomes a thin rectangle along its longer axis, with
                             // thickness taken from the line's Width. A line with equal width and
                             // height is treated as vertical.
@@ -523,6 +526,8 @@ namespace evralia
                             {
                                 label.Image = Image.FromFile("./logo1.png");
                             } 
+                            Image picture = label.Image;
+                            label.Disposed += delegate { picture.Dispose(); };
                             label.Size = dt1.Size;
                             int point_y = dt1.Location.Y;
                             if (dt1.Location.Y > resultPoint)
@@ -759,15 +764,19 @@ namespace evralia
                                 if (dt1.TableText == "[pet_age]")
                                 {
                                     // pet_age is stored in months. For example, 27 gives 2 years
-                                    // and 3 months: "2岁3月" or "2 Y3 M". int.Parse throws on an
-                                    // empty or non-numeric age.
-                                    double resultD = int.Parse(dr1["pet_age"].ToString()) / 12.0;
-                                    int resultD0 = (int)Math.Floor(resultD);
-                                    int resultD1 = int.Parse(dr1["pet_age"].ToString()) % 12;
-                                    if (MessageWordsHelper.IsChinese)
-                                        str1 += resultD0.ToString() + "岁" + resultD1.ToString() + "月";
-                                    else
-                                        str1 += resultD0.ToString() + " Y" + resultD1.ToString() + " M";
+                                    // and 3 months: "2岁3月" or "2 Y3 M". An empty or non-numeric
+                                    // age leaves the placeholder text without a value.
+                                    int age;
+                                    if (int.TryParse(dr1["pet_age"].ToString(), out age))
+                                    {
+                                        double resultD = age / 12.0;
+                                        int resultD0 = (int)Math.Floor(resultD);
+                                        int resultD1 = age % 12;
+                                        if (MessageWordsHelper.IsChinese)
+                                            str1 += resultD0.ToString() + "岁" + resultD1.ToString() + "月";
+                                        else
+                                            str1 += resultD0.ToString() + " Y" + resultD1.ToString() + " M";
+                                    }
                                 }
                                 if (dt1.TableText == "[master_name]")
                                 {
@@ -1247,6 +1256,7 @@ namespace evralia
                                 Bitmap a = new Bitmap(c.ClientRectangle.Width, c.ClientRectangle.Height);
                                 picture.DrawToBitmap(a, c.ClientRectangle);
                                 e.Graphics.DrawImage(a, new Rectangle(c.Location.X, c.Location.Y - pageStartY, a.Width, a.Height), new Rectangle(0, 0, a.Width, a.Height), GraphicsUnit.Pixel);                           
+                                a.Dispose();
                         }
                         if (c is FlowLayoutPanel && c.Parent.Equals(panel1))
                         {
@@ -1273,18 +1283,19 @@ namespace evralia
                                             point_y = point_y + label.Height / 2 - g.MeasureString(label.Text, label.Font).Height / 2 - pageStartY;
                                             Brush brush1 = new SolidBrush(label.ForeColor);
                                             Brush brush2 = new SolidBrush(label.BackColor);
-                                            e.Graphics.FillRectangle(brush2, label.Location.X + ofx, label.Location.Y + ofy, label.Width,label.Height);
+                                            e.Graphics.FillRectangle(brush2, label.Location.X + ofx, label.Location.Y + ofy - pageStartY, label.Width,label.Height);
                                             e.Graphics.DrawString(label.Text, label.Font, brush1, point_x, point_y);                                           
-                                            e.Graphics.FillRectangle(brush3, label.Location.X + ofx - 1, label.Location.Y + ofy, label.Width, 1);
-                                            e.Graphics.FillRectangle(brush3, label.Location.X + ofx - 1, label.Location.Y + ofy + label.Height, label.Width, 1);
-                                            e.Graphics.FillRectangle(brush3, label.Location.X + ofx - 1, label.Location.Y + ofy, 1, label.Height);
-                                            e.Graphics.FillRectangle(brush3, label.Location.X + ofx +label.Width-1, label.Location.Y + ofy, 1, label.Height);
+                                            e.Graphics.FillRectangle(brush3, label.Location.X + ofx - 1, label.Location.Y + ofy - pageStartY, label.Width, 1);
+                                            e.Graphics.FillRectangle(brush3, label.Location.X + ofx - 1, label.Location.Y + ofy - pageStartY + label.Height, label.Width, 1);
+                                            e.Graphics.FillRectangle(brush3, label.Location.X + ofx - 1, label.Location.Y + ofy - pageStartY, 1, label.Height);
+                                            e.Graphics.FillRectangle(brush3, label.Location.X + ofx +label.Width-1, label.Location.Y + ofy - pageStartY, 1, label.Height);
                                         }
                                         if (c3 is System.Windows.Forms.DataVisualization.Charting.Chart)
                                         {
                                             Bitmap bp = new Bitmap(c3.ClientRectangle.Width, c3.ClientRectangle.Height);
                                             c3.DrawToBitmap(bp, c3.ClientRectangle);
                                             e.Graphics.DrawImage(bp, new Rectangle(c3.Location.X + ofx, c3.Location.Y + ofy - pageStartY, bp.Width, bp.Height), new Rectangle(0, 0, bp.Width, bp.Height), GraphicsUnit.Pixel);
+                                            bp.Dispose();
                                         }
                                     }
                                 }
@@ -1301,18 +1312,18 @@ namespace evralia
                             // example, 3 rows give rules at Y − 1, + 24, + 49 and + 74.
                             for (int i=0;i<=tableCount;i++)
                             {
-                                e.Graphics.FillRectangle(brush1, dataOfsetX, dgv.Location.Y - 1+25*i, 535*ratio, 1);
+                                e.Graphics.FillRectangle(brush1, dataOfsetX, dgv.Location.Y - pageStartY - 1+25*i, 535*ratio, 1);
                             }
-                            e.Graphics.FillRectangle(brush1, dataOfsetX, dgv.Location.Y + dgv.Height, 535 * ratio, 1);
-                            e.Graphics.FillRectangle(brush1, dataOfsetX, dgv.Location.Y , 1, dgv.Height);
+                            e.Graphics.FillRectangle(brush1, dataOfsetX, dgv.Location.Y - pageStartY + dgv.Height, 535 * ratio, 1);
+                            e.Graphics.FillRectangle(brush1, dataOfsetX, dgv.Location.Y - pageStartY, 1, dgv.Height);
                             // Column rules sit at fixed pixel offsets from the table's left edge.
                             // Only the right edge is scaled by ratio.
-                            e.Graphics.FillRectangle(brush1, dataOfsetX+110, dgv.Location.Y, 1, dgv.Height);
-                            e.Graphics.FillRectangle(brush1, dataOfsetX+201, dgv.Location.Y, 1, dgv.Height);
-                            e.Graphics.FillRectangle(brush1, dataOfsetX+267, dgv.Location.Y, 1, dgv.Height);
-                            e.Graphics.FillRectangle(brush1, dataOfsetX+358, dgv.Location.Y, 1, dgv.Height);
-                            e.Graphics.FillRectangle(brush1, dataOfsetX+409, dgv.Location.Y, 1, dgv.Height);
-                            e.Graphics.FillRectangle(brush1, dataOfsetX+535*ratio, dgv.Location.Y, 1, dgv.Height);
+                            e.Graphics.FillRectangle(brush1, dataOfsetX+110, dgv.Location.Y - pageStartY, 1, dgv.Height);
+                            e.Graphics.FillRectangle(brush1, dataOfsetX+201, dgv.Location.Y - pageStartY, 1, dgv.Height);
+                            e.Graphics.FillRectangle(brush1, dataOfsetX+267, dgv.Location.Y - pageStartY, 1, dgv.Height);
+                            e.Graphics.FillRectangle(brush1, dataOfsetX+358, dgv.Location.Y - pageStartY, 1, dgv.Height);
+                            e.Graphics.FillRectangle(brush1, dataOfsetX+409, dgv.Location.Y - pageStartY, 1, dgv.Height);
+                            e.Graphics.FillRectangle(brush1, dataOfsetX+535*ratio, dgv.Location.Y - pageStartY, 1, dgv.Height);
                             foreach (Control c2 in dgv.Controls[0].Controls)
                             {
                                 if (c2 is Label)
@@ -1325,7 +1336,7 @@ namespace evralia
                                     point_y = point_y + label.Height / 2 - g.MeasureString(label.Text, label.Font).Height / 2 - pageStartY;
                                     Brush brush2 = new SolidBrush(label.ForeColor);
                                     Brush brush3 = new SolidBrush(label.BackColor);                                    
-                                    e.Graphics.FillRectangle(brush3, label.Location.X + dataOfsetX, label.Location.Y + dataOfsetY, label.Width-2, label.Height-2);                                    
+                                    e.Graphics.FillRectangle(brush3, label.Location.X + dataOfsetX, label.Location.Y + dataOfsetY - pageStartY, label.Width-2, label.Height-2);                                    
                                     e.Graphics.DrawString(label.Text, label.Font, brush2, point_x, point_y);
 
                                 }
@@ -1334,6 +1345,7 @@ namespace evralia
                                     Bitmap bp = new Bitmap(c2.ClientRectangle.Width, c2.ClientRectangle.Height);
                                     c2.DrawToBitmap(bp, c2.ClientRectangle);
                                     e.Graphics.DrawImage(bp, new Rectangle(c2.Location.X + dataOfsetX, c2.Location.Y + dataOfsetY - pageStartY, bp.Width, bp.Height), new Rectangle(0, 0, bp.Width, bp.Height), GraphicsUnit.Pixel);
+                                    bp.Dispose();
                                 }
                                 if (c2 is TableLayoutPanel)
                                 {
@@ -1351,7 +1363,7 @@ namespace evralia
                                             point_y = point_y + label.Height / 2 - g.MeasureString(label.Text, label.Font).Height / 2 - pageStartY;
                                             Brush brush2 = new SolidBrush(label.ForeColor);
                                             Brush brush3 = new SolidBrush(label.BackColor);
-                                            e.Graphics.FillRectangle(brush3, label.Location.X + ofx, label.Location.Y + ofy-1, label.Width, label.Height);
+                                            e.Graphics.FillRectangle(brush3, label.Location.X + ofx, label.Location.Y + ofy - pageStartY-1, label.Width, label.Height);
                                             e.Graphics.DrawString(label.Text, label.Font, brush2, point_x, point_y);
                                         }                                       
                                     }
@@ -1385,7 +1397,9 @@ namespace evralia
             }                      
             catch (Exception)
             {
-
+                // The next print starts at the first page; the caller reports the error.
+                currentIndex = 0;
+                throw;
             }
         }
 
@@ -1525,6 +1539,9 @@ namespace evralia
                 MessageShow messageshow = new MessageShow(MessageWordsHelper.SaveSuccessWordTip(), "");
                 messageshow.ShowDialog();
             }
+            fb2.Dispose();
+            ga.Dispose();
+            a.Dispose();
         }
 
 
@@ -1555,13 +1572,13 @@ namespace evralia
                 int currentHeight = height;
                 List<int> list = new List<int>();
                 List<int> list2 = new List<int>();
-                
+                pointList.Clear();
                 foreach (Control c in panel1.Controls)
                 {                    
                     // For a control whose top lies within two lines (44 px) above the page bottom,
                     // candidate break points are added at its top and then every 22 px below it,
-                    // one per chart plus one. pointList is static and only ever appended to, so
-                    // candidates from earlier runs in this process stay in the list.
+                    // one per chart plus one. pointList is static, so it is emptied first and
+                    // candidates from earlier runs do not stay in the list.
                     if (c.Location.Y >= currentHeight - (lineHeight * 2) && c.Location.Y <= currentHeight)
                     {
                         for (int i = 0; i <= chartCount; i++)
@@ -1635,7 +1652,7 @@ namespace evralia
                     int currentHeight = height;
                     List<int> list = new List<int>();
                     List<int> list2 = new List<int>();
-                    
+                    pointList.Clear();
                     foreach (Control c in panel1.Controls)
                     {                        
                         if (c.Location.Y >= currentHeight - (lineHeight * 2) && c.Location.Y <= currentHeight)

@@ -67,7 +67,7 @@ namespace evralia
 				{
 					DrawLine dt = item as DrawLine;
 					Label lab = new Label();
-					lab.Location = dt.Point1;
+					lab.Location = new Point(Math.Min(dt.Point1.X, dt.Point2.X), Math.Min(dt.Point1.Y, dt.Point2.Y));
 					int x = Math.Abs(dt.Point2.X - dt.Point1.X);
 					int y = Math.Abs(dt.Point2.Y - dt.Point1.Y);
 					// A line becomes a filled label along its longer span, with Width as
@@ -91,6 +91,8 @@ namespace evralia
 					{
 						pic.Image = Image.FromFile("./logo1.png");
 					}
+					Image picture = pic.Image;
+					pic.Disposed += delegate { picture.Dispose(); };
 					pic.Location = dt.Location;
 					pic.SizeMode = PictureBoxSizeMode.StretchImage;
 					this.panel1.Controls.Add(pic);

@@ -77,8 +77,10 @@ namespace evralia
                 ShowMessage(MessageWordsHelper.SelectTemplateWordTip());
                 return;
             }
-            ShowTemplate show = new ShowTemplate(Convert.ToInt32(dataGridView1.CurrentRow.Cells["id"].Value));
-            show.ShowDialog();
+            using (ShowTemplate show = new ShowTemplate(Convert.ToInt32(dataGridView1.CurrentRow.Cells["id"].Value)))
+            {
+                show.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -91,8 +93,10 @@ namespace evralia
                 ShowMessage(MessageWordsHelper.SelectTemplateFileWordTip());
                 return;
             }
-            ShowTemplate show = new ShowTemplate(txtPath.Text);
-            show.ShowDialog();
+            using (ShowTemplate show = new ShowTemplate(txtPath.Text))
+            {
+                show.ShowDialog();
+            }
         }
 
         /// <summary>

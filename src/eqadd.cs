@@ -18,6 +18,8 @@ namespace evralia
         {
             TxtVal = txt;
             InitializeComponent();
+            this.Resize += new EventHandler(eqadd_Resize);
+            SetWindowRegion();
         }
         private void button1_Click(object sender, EventArgs e)
         {

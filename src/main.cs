@@ -15,8 +15,8 @@ namespace evralia
         string UserId = null;
 
         /// <summary>
-        /// Set only by the parameterless constructor. Form3_Resize divides the current size by
-        /// these values to get the scale ratios.
+        /// Set by both constructors. Form3_Resize divides the current size by these values to get
+        /// the scale ratios.
         /// </summary>
         float x;//定义当前窗体的宽度
         float y;//定义当前窗体的高度
@@ -34,6 +34,9 @@ namespace evralia
             InitializeComponent();
             UserId = useId;
             username.Text = userName;
+            x = this.Width;
+            y = this.Height;
+            setTag(this);
 
             // Stores the active language under "Languages" so later reads of the config see the
             // current choice.
@@ -211,7 +214,7 @@ namespace evralia
         private void eqbox_Click(object sender, EventArgs e)
         {
             SetImage(1);
-            panel3.Controls.Clear();
+            while (panel3.Controls.Count > 0) panel3.Controls[0].Dispose();
             equipment equipment = new equipment(UserId, this);
             equipment.TopLevel = false;
             equipment.Parent = panel3;
@@ -250,7 +253,7 @@ namespace evralia
         public void resultboxClick(string deviceId = "0")
         {
             SetImage(2);
-            panel3.Controls.Clear();
+            while (panel3.Controls.Count > 0) panel3.Controls[0].Dispose();
             result result = new result(UserId, deviceId);
             result.TopLevel = false;
             result.Parent = panel3;
@@ -261,7 +264,7 @@ namespace evralia
         private void casebox_Click(object sender, EventArgs e)
         {
             SetImage(4);
-            panel3.Controls.Clear();
+            while (panel3.Controls.Count > 0) panel3.Controls[0].Dispose();
             ResultExplainList result = new ResultExplainList();
             result.TopLevel = false;
             result.Parent = panel3;
@@ -333,7 +336,8 @@ namespace evralia
 
         private void caselabel_Click(object sender, EventArgs e)
         {
-            panel3.Controls.Clear();
+            SetImage(4);
+            while (panel3.Controls.Count > 0) panel3.Controls[0].Dispose();
             ResultExplainList result = new ResultExplainList();
             result.TopLevel = false;
             result.Parent = panel3;
@@ -344,7 +348,7 @@ namespace evralia
         private void setmbbox_Click(object sender, EventArgs e)
         {
             SetImage(3);
-            panel3.Controls.Clear();
+            while (panel3.Controls.Count > 0) panel3.Controls[0].Dispose();
             Template result = new Template(UserId);
             result.TopLevel = false;
             result.Parent = panel3;

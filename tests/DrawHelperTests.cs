@@ -41,6 +41,31 @@ namespace evralia.Tests
         }
 
         [Fact]
+        public void SavedItemsLoadAgainAsTheyWere()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                string text = "<Item Type=\"Static\" Location=\"10,20\" Font=\"宋体,10.5,1,0,0\" Text=\"A &amp; &quot;B&quot; &lt;C&gt;\" />";
+                List<DrawItem> items = DrawHelper.GetDrawItemFromXmlString(Template("<Item Type=\"Page\" Location=\"5,7\" Size=\"595,842\" />" + text));
+
+                List<DrawItem> again = DrawHelper.GetDrawItemFromXmlString(DrawHelper.GetXmlString(items.ToArray()));
+                DrawText saved = (DrawText)again[1];
+                Assert.Equal("A & \"B\" <C>", saved.Text);
+                Assert.Equal(10.5f, saved.Font.Size);
+                Assert.True(saved.Font.Bold);
+                Assert.Equal(new Point(15, 27), saved.Location);
+                Assert.Equal(new Point(35, 47), ((DrawLine)again[3]).Point2);
+                Assert.Equal(new Point(15, 27), ((DrawImage)again[4]).Location);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void ASecondPageIsRefusedWithTheSinglePageError()
         {
             string page = "<Item Type=\"Page\" Location=\"0,0\" Size=\"595,842\" />";

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -83,6 +85,54 @@ namespace evralia.Tests
             Assert.Equal(new[] { "甲状腺", "肾功能" }, Charts(panel));
             Assert.Equal(new[] { "T4", "TSH", "fT4", "CREA", "BUN", "SDMA" }, Rows(panel));
             Assert.Equal(25 * 7, panel.Controls.OfType<TableTemp>().Single().Height);
+            form.Close();
+        }
+
+        [Fact]
+        public void AnEmptyAgeLeavesTheAgeWithoutAValue()
+        {
+            MySqlHelper.ExecuteSql("update sh_test_info set pet_age = '' where test_id = 1");
+            Panel panel;
+            PrintTemplate form = Open("1,2", true, out panel);
+
+            Assert.Contains("年龄：", Texts(panel));
+            form.Close();
+        }
+
+        private static PrintDocument Document(PrintTemplate form)
+        {
+            return (PrintDocument)typeof(PrintTemplate).GetField("printDocument1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void AfterAPreviewAnotherTemplateIsPagedByItsOwnLayoutAndItsChartPrintedOnItsPage()
+        {
+            Panel panel;
+            PrintTemplate form = Open("1,2", false, out panel);
+            PrintDocument document = Document(form);
+            Support.AnswerDialogs(() => Support.Find<Button>(form, "print_show").PerformClick());
+
+            // Another template: an image across the page bottom, a chart wholly on the second page.
+            string path = Path.Combine(Path.GetTempPath(), "evralia-test-template.xml");
+            File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?><PrintMode Version=\"1.0\"><Item Type=\"Page\" Location=\"0,0\" Size=\"595,842\" />" +
+                "<Item Type=\"Image\" Location=\"20,790\" Size=\"60,100\" /><Item Type=\"DrawChart\" Size=\"555,154\" Location=\"20,850\" Color=\"255,0,0\" /></PrintMode>");
+            form.LoadTemp(path, "", "", "", "", "");
+            Assert.Empty(Support.AnswerDialogs(() => Support.Find<Button>(form, "print_show").PerformClick()));
+            Assert.Equal(document.DefaultPageSettings.Bounds.Height, PrintTemplate.ratioHeight);
+
+            PreviewPrintController preview = new PreviewPrintController();
+            document.PrintController = preview;
+            document.Print();
+            PreviewPageInfo[] pages = preview.GetPreviewPageInfo();
+            Assert.Equal(2, pages.Length);
+            FlowLayoutPanel charts = panel.Controls.OfType<FlowLayoutPanel>().Single();
+            Control chart = charts.Controls[0];
+            Control caption = chart.Controls[0].Controls["caption"];
+            using (Bitmap page = new Bitmap(pages[1].Image))
+            {
+                Color fill = page.GetPixel(charts.Left + chart.Left + caption.Left + 10, charts.Top + chart.Top + caption.Top + caption.Height / 2 - PrintTemplate.ratioHeight);
+                Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), fill.ToArgb());
+            }
             form.Close();
         }
 
