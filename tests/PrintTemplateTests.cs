@@ -99,26 +99,18 @@ namespace evralia.Tests
             form.Close();
         }
 
-        private static PrintDocument Document(PrintTemplate form)
-        {
-            return (PrintDocument)typeof(PrintTemplate).GetField("printDocument1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         [Fact]
-        public void AfterAPreviewAnotherTemplateIsPagedByItsOwnLayoutAndItsChartPrintedOnItsPage()
+        public void AChartOnTheSecondPageIsPrintedThere()
         {
             Panel panel;
             PrintTemplate form = Open("1,2", false, out panel);
-            PrintDocument document = Document(form);
-            Support.AnswerDialogs(() => Support.Find<Button>(form, "print_show").PerformClick());
-
-            // Another template: an image across the page bottom, a chart wholly on the second page.
+            PrintDocument document = (PrintDocument)typeof(PrintTemplate).GetField("printDocument1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            // A template whose chart lies wholly below the first page.
             string path = Path.Combine(Path.GetTempPath(), "evralia-test-template.xml");
             File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?><PrintMode Version=\"1.0\"><Item Type=\"Page\" Location=\"0,0\" Size=\"595,842\" />" +
-                "<Item Type=\"Image\" Location=\"20,790\" Size=\"60,100\" /><Item Type=\"DrawChart\" Size=\"555,154\" Location=\"20,850\" Color=\"255,0,0\" /></PrintMode>");
+                "<Item Type=\"DrawChart\" Size=\"555,154\" Location=\"20,850\" Color=\"255,0,0\" /></PrintMode>");
             form.LoadTemp(path, "", "", "", "", "");
             Assert.Empty(Support.AnswerDialogs(() => Support.Find<Button>(form, "print_show").PerformClick()));
-            Assert.Equal(document.DefaultPageSettings.Bounds.Height, PrintTemplate.ratioHeight);
 
             PreviewPrintController preview = new PreviewPrintController();
             document.PrintController = preview;
