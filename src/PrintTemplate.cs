@@ -1535,9 +1535,18 @@ namespace evralia
                 // The file name is the current tick count, so repeated exports into the same
                 // folder get different names.
                 string path1 = fb2.SelectedPath + "/" + DateTime.Now.Ticks.ToString() + ".bmp";
-                a.Save(path1, System.Drawing.Imaging.ImageFormat.Bmp);
-                MessageShow messageshow = new MessageShow(MessageWordsHelper.SaveSuccessWordTip(), "");
-                messageshow.ShowDialog();
+                try
+                {
+                    a.Save(path1, System.Drawing.Imaging.ImageFormat.Bmp);
+                    MessageShow messageshow = new MessageShow(MessageWordsHelper.SaveSuccessWordTip(), "");
+                    messageshow.ShowDialog();
+                }
+                catch (Exception)
+                {
+                    // A folder that cannot be written to is reported, not left to end the program.
+                    MessageShow messageshow = new MessageShow(MessageWordsHelper.SaveFailWordTip(), "");
+                    messageshow.ShowDialog();
+                }
             }
             fb2.Dispose();
             ga.Dispose();
