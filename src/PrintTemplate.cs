@@ -14,11 +14,11 @@ namespace evralia
     {        
         /// <summary>
         /// Static layout and paging state is shared by all instances and kept for the life of the
-        /// process.
+        /// process; the counts, ids and measuring Graphics of a report belong to its window.
         /// </summary>
         public static Color ChartCorlor = Color.White;
         public static List<int> pointList = new List<int>();
-        public static int chartCount = 0;
+        public int chartCount = 0;
         public static int ratioHeight=0;
         public static int pointY= 0;
         /// <summary>
@@ -26,12 +26,12 @@ namespace evralia
         /// between page-break candidates.
         /// </summary>
         public static int lineHeight = 22;
-        public static int tableCount = 0;
+        public int tableCount = 0;
         public bool IsSingle = false;
-        public static string Ids;
-        public static string UserId;
-        public static string DeviceIdList;
-        public static Graphics g;
+        public string Ids;
+        public string UserId;
+        public string DeviceIdList;
+        public Graphics g;
         int left;
         int top;
         int width;
@@ -61,8 +61,8 @@ namespace evralia
                 print_show.Visible= true;
                 btn_export.Visible = false;
             }
-            // These are static, so every PrintTemplate shares the ids, user and device list of the
-            // most recently created window.
+            // Each window keeps its own ids, user and device list, so another report window opened
+            // later does not change what this one shows and prints.
             Ids=ids;
             DeviceIdList= deviceIdList;
             UserId = userId;

@@ -100,6 +100,21 @@ namespace evralia.Tests
         }
 
         [Fact]
+        public void AReportWindowKeepsItsOwnTestsWhenAnotherIsOpen()
+        {
+            Panel panel;
+            PrintTemplate first = Open("1", false, out panel);
+            Panel other;
+            PrintTemplate second = Open("2", false, out other);
+
+            Support.Click(Support.Find<PictureBox>(first, "1"));
+            Assert.Contains("宠物名称：豆豆", Texts(panel));
+            Assert.DoesNotContain("宠物名称：咪咪", Texts(panel));
+            second.Close();
+            first.Close();
+        }
+
+        [Fact]
         public void AChartOnTheSecondPageIsPrintedThere()
         {
             Panel panel;

@@ -52,7 +52,7 @@ namespace evralia.Tests
 
             PrintTemplate form = Open(page, "btnPrint");
             Assert.True(form.IsSingle);
-            Assert.Equal("4,1", PrintTemplate.Ids);
+            Assert.Equal("4,1", form.Ids);
             Assert.Equal("批量导出共 2 份", Support.Find<Label>(form, "label4").Text);
             Assert.Equal(2, TableRows(form));
             Assert.True(Support.Find<Button>(form, "btn_Print").Visible);
@@ -60,7 +60,7 @@ namespace evralia.Tests
 
             form = Open(page, "btnBatchPrint");
             Assert.False(form.IsSingle);
-            Assert.Equal("2,1", PrintTemplate.Ids);
+            Assert.Equal("2,1", form.Ids);
             Assert.Equal(6, TableRows(form));
             // Laid out on the whole A4 width (827), the six rows end above the next title.
             Panel panel = Support.Find<Panel>(form, "panel1");
@@ -71,7 +71,7 @@ namespace evralia.Tests
 
             form = Open(page, "btnExport");
             Assert.False(form.IsSingle);
-            Assert.Equal("2,1", PrintTemplate.Ids);
+            Assert.Equal("2,1", form.Ids);
             Assert.True(Support.Find<Button>(form, "btn_export").Visible);
             Assert.False(Support.Find<Button>(form, "btn_Print").Visible);
             form.Close();
