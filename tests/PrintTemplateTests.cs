@@ -49,6 +49,22 @@ namespace evralia.Tests
             return Enumerable.Range(0, rows.RowCount).Select(r => rows.GetControlFromPosition(1, r).Text).ToList();
         }
 
+        private static PrintDocument Document(PrintTemplate form)
+        {
+            return (PrintDocument)typeof(PrintTemplate).GetField("printDocument1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// Prints the document into preview pages, as the preview dialog does.
+        /// </summary>
+        private static PreviewPageInfo[] Preview(PrintDocument document)
+        {
+            PreviewPrintController preview = new PreviewPrintController();
+            document.PrintController = preview;
+            document.Print();
+            return preview.GetPreviewPageInfo();
+        }
+
         [Fact]
         public void SingleResultsShowTheFirstRowsPatientTheirTableRowsChartAndExplanations()
         {
@@ -119,7 +135,7 @@ namespace evralia.Tests
         {
             Panel panel;
             PrintTemplate form = Open("1,2", false, out panel);
-            PrintDocument document = (PrintDocument)typeof(PrintTemplate).GetField("printDocument1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            PrintDocument document = Document(form);
             // A template whose chart lies wholly below the first page.
             string path = Path.Combine(Path.GetTempPath(), "evralia-test-template.xml");
             File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?><PrintMode Version=\"1.0\"><Item Type=\"Page\" Location=\"0,0\" Size=\"595,842\" />" +
@@ -127,10 +143,7 @@ namespace evralia.Tests
             form.LoadTemp(path, "", "", "", "", "");
             Assert.Empty(Support.AnswerDialogs(() => Support.Find<Button>(form, "print_show").PerformClick()));
 
-            PreviewPrintController preview = new PreviewPrintController();
-            document.PrintController = preview;
-            document.Print();
-            PreviewPageInfo[] pages = preview.GetPreviewPageInfo();
+            PreviewPageInfo[] pages = Preview(document);
             Assert.Equal(2, pages.Length);
             FlowLayoutPanel charts = panel.Controls.OfType<FlowLayoutPanel>().Single();
             Control chart = charts.Controls[0];
@@ -148,7 +161,7 @@ namespace evralia.Tests
         {
             Panel panel;
             PrintTemplate form = Open("1,2", false, out panel);
-            PrintDocument document = (PrintDocument)typeof(PrintTemplate).GetField("printDocument1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            PrintDocument document = Document(form);
             Assert.True(document.PrinterSettings.IsValid, "Mono previews and prints only with an installed printer: start cupsd and add the PDF printer (README).");
             Assert.True(panel.Controls.Cast<Control>().Max(c => c.Bottom) > document.DefaultPageSettings.Bounds.Height);
 
@@ -157,10 +170,7 @@ namespace evralia.Tests
             Assert.Empty(messages);
             Assert.Equal(1, closed);
 
-            PreviewPrintController preview = new PreviewPrintController();
-            document.PrintController = preview;
-            document.Print();
-            Assert.Equal(2, preview.GetPreviewPageInfo().Length);
+            Assert.Equal(2, Preview(document).Length);
             form.Close();
         }
     }
