@@ -387,10 +387,10 @@ namespace evralia
             this.KeyPreview = true;
             this.Name = "Main";
             this.ShowIcon = false;
-            this.Load += new System.EventHandler(this.Form3_Load);
+            this.Load += new System.EventHandler(this.Main_Load);
             this.Shown += new System.EventHandler(this.Main_Shown);
             this.SizeChanged += new System.EventHandler(this.Main_SizeChanged);
-            this.Resize += new System.EventHandler(this.Form3_Resize);
+            this.Resize += new System.EventHandler(this.Main_Resize);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

@@ -15,7 +15,7 @@ namespace evralia
         string UserId = null;
 
         /// <summary>
-        /// Set by both constructors. Form3_Resize divides the current size by these values to get
+        /// Set by both constructors. Main_Resize divides the current size by these values to get
         /// the scale ratios.
         /// </summary>
         float x;//定义当前窗体的宽度
@@ -29,10 +29,10 @@ namespace evralia
         int width = 0;
         int height = 0;
 
-        public Main(string useId, string userName)
+        public Main(string userId, string userName)
         {
             InitializeComponent();
-            UserId = useId;
+            UserId = userId;
             username.Text = userName;
             x = this.Width;
             y = this.Height;
@@ -144,7 +144,7 @@ namespace evralia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form3_Resize(object sender, EventArgs e)
+        private void Main_Resize(object sender, EventArgs e)
         {
             // Example: a form built at 1000 wide and now 1250 wide gives newx = 1.25.
             float newx = (this.Width) / x;//窗体宽度缩放比例
@@ -160,7 +160,7 @@ namespace evralia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form3_Load(object sender, EventArgs e)
+        private void Main_Load(object sender, EventArgs e)
         {
             //首次进入加载设备界面
             panel3.Controls.Clear();
@@ -370,22 +370,22 @@ namespace evralia
 
         private void TMI_SJTX_Click(object sender, EventArgs e)
         {
-            DialogResult dr = MessageBox.Show("当前版本已经为最新版本！", "检测", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
+            MessageBox.Show("当前版本已经为最新版本！", "检测", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
         }
 
         private void TMI_BBXX_Click(object sender, EventArgs e)
         {
-            DialogResult dr = MessageBox.Show("当前版本已更新至 1.0.0!  1.修复打印功能", "信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
+            MessageBox.Show("当前版本已更新至 1.0.0!  1.修复打印功能", "信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
         }
 
         private void TMI_BBJC_Click(object sender, EventArgs e)
         {
-            DialogResult dr = MessageBox.Show("当前版本已经为最新版本！", "检测", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
+            MessageBox.Show("当前版本已经为最新版本！", "检测", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
         }
 
         private void TMI_YJSJ_Click(object sender, EventArgs e)
         {
-            DialogResult dr = MessageBox.Show("当前版本已经为最新版本！", "检测", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
+            MessageBox.Show("当前版本已经为最新版本！", "检测", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
         }
 
         private void 绑定手机ToolStripMenuItem_Click(object sender, EventArgs e)
