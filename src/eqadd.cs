@@ -9,14 +9,14 @@ namespace evralia
 {
     public partial class eqadd : Form
     {
-        string TxtVal = null;
+        string UserId = null;
         /// <summary>
-        /// txt is the user id the device gets linked to; it is written into sh_deviceforuser as
+        /// userId is the user the device gets linked to; it is written into sh_deviceforuser as
         /// given.
         /// </summary>
-        public eqadd(string txt)
+        public eqadd(string userId)
         {
-            TxtVal = txt;
+            UserId = userId;
             InitializeComponent();
             this.Resize += new EventHandler(eqadd_Resize);
             SetWindowRegion();
@@ -40,9 +40,8 @@ namespace evralia
         {
             // Built from the current Width and Height, so it must run again after every resize or
             // the clip keeps the old size.
-            GraphicsPath FormPath = new GraphicsPath();
             Rectangle rect = new System.Drawing.Rectangle(0, 0, this.Width, this.Height);
-            FormPath = GetRoundedRectPath(rect, 10);
+            GraphicsPath FormPath = GetRoundedRectPath(rect, 10);
             this.Region = new Region(FormPath);
         }
         //创建圆角矩形
@@ -71,7 +70,7 @@ namespace evralia
 
         private void eq_save_Click(object sender, EventArgs e)
         {
-            string user_id = TxtVal;
+            string user_id = UserId;
             string device_no = eq_code.Text;
             string register_code = eq_regcode.Text;
             try

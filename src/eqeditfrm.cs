@@ -7,20 +7,20 @@ namespace evralia
 {
     public partial class eqeditfrm : Form
     {
-        string TxtVal = null;
+        string DeviceId = null;
         /// <summary>
-        /// txt is the device_id of the row to show and edit.
+        /// deviceId is the device_id of the row to show and edit.
         /// </summary>
-        public eqeditfrm(string txt)
+        public eqeditfrm(string deviceId)
         {
-            TxtVal = txt;
+            DeviceId = deviceId;
             InitializeComponent();
             // Must follow InitializeComponent, since it fills the text boxes created there.
             ShowPara();
         }
         public void ShowPara()
         {
-            String sqlstr2 = "select * from sh_device where device_id= '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(TxtVal) + "'";
+            String sqlstr2 = "select * from sh_device where device_id= '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(DeviceId) + "'";
             using (MySqlDataReader dr = MySqlHelper.ExecuteReader(sqlstr2))
             {
                 // With no matching row the boxes stay empty and only an error message is shown;
@@ -54,7 +54,7 @@ namespace evralia
         {
             // Each value is escaped before being joined into the statement; the row is picked by
             // the same device_id that was loaded.
-            string device_id = MySql.Data.MySqlClient.MySqlHelper.EscapeString(TxtVal);
+            string device_id = MySql.Data.MySqlClient.MySqlHelper.EscapeString(DeviceId);
             string device_noa = MySql.Data.MySqlClient.MySqlHelper.EscapeString(device_no.Text);
             string device_namea = MySql.Data.MySqlClient.MySqlHelper.EscapeString(device_name.Text);
             string device_modela = MySql.Data.MySqlClient.MySqlHelper.EscapeString(device_model.Text);
