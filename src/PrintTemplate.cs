@@ -245,8 +245,8 @@ namespace evralia
                 string result = "";
                 string lczz = "";
                 string zdsm = "";
-                List<string> list1 = new List<string>();
-                List<string> list2 = new List<String>();
+                List<string> explainLines = new List<string>();
+                List<string> meaningLines = new List<String>();
                 string tempName = "";
                 foreach (DataRow dr in dt.Rows)
                 {
@@ -268,8 +268,8 @@ namespace evralia
                     {
                         comsql += " and isChinese = '1' ";
                     }
-                    DataTable table_cs1 = MySqlHelper.GetDataSet(comsql).Tables[0];
-                    string result1 = "";
+                    DataTable ranges = MySqlHelper.GetDataSet(comsql).Tables[0];
+                    string rowResult = "";
                    
                     // When the project changes from one row to the next, a "|" is placed before
                     // the row. Later "result" is split on "|", giving one block per project. Rows
@@ -277,52 +277,50 @@ namespace evralia
                     // block.
                     if (tempName!=dr["project_name"].ToString()&& tempName!="")
                     {                       
-                        result1 = "|";
+                        rowResult = "|";
                     }
                     tempName = dr["project_name"].ToString();
-                    result1 = result1+dr["child_name"].ToString()+":";
-                    string result1type = "";
+                    rowResult = rowResult+dr["child_name"].ToString()+":";
+                    string cause = "";
                     // With several matching ranges each one adds "type:text". With a single match
                     // only the text is added, followed by a space. With no match only
                     // "child_name:" remains.
-                    if (table_cs1.Rows.Count > 1)
+                    if (ranges.Rows.Count > 1)
                     {
-                      foreach (DataRow item in table_cs1.Rows)
+                      foreach (DataRow item in ranges.Rows)
                         {
-                            string strunit = "";
-                            result1 = result1 + strunit + item["result_type"].ToString() + ":" + item["result_jg"].ToString();
-                            result1type = item["result_lcyy"].ToString().Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
+                            rowResult = rowResult + item["result_type"].ToString() + ":" + item["result_jg"].ToString();
+                            cause = item["result_lcyy"].ToString().Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
 
-                            // Every matching row adds its clinical cause to list2. Duplicates are
-                            // removed only when the list is shown.
-                            list2.Add(result1type);
+                            // Every matching row adds its clinical cause to meaningLines.
+                            // Duplicates are removed only when the list is shown.
+                            meaningLines.Add(cause);
                         }
                        
-                        result += result1.Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
+                        result += rowResult.Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
                     }
                     else
                     {
-                        foreach (DataRow item in table_cs1.Rows)
+                        foreach (DataRow item in ranges.Rows)
                         {
-                            string strunit = "";
-                            result1 = result1 + strunit + item["result_jg"].ToString() + " ";
-                            result1type = item["result_lcyy"].ToString().Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
-                            list2.Add(result1type);
+                            rowResult = rowResult + item["result_jg"].ToString() + " ";
+                            cause = item["result_lcyy"].ToString().Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
+                            meaningLines.Add(cause);
                         }                       
-                        result += result1.Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim()  ;
+                        result += rowResult.Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim()  ;
                     }
-                    string result2 = dr["result"].ToString().Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
+                    string conclusion = dr["result"].ToString().Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
                     // A blank per-result conclusion falls back to the test-level res_desc, so
-                    // every result row always adds an "name:text" line to list1.
-                    if (string.IsNullOrWhiteSpace(result2))
+                    // every result row always adds an "name:text" line to explainLines.
+                    if (string.IsNullOrWhiteSpace(conclusion))
                     {                        
-                        result2= dr["child_name"].ToString()+":"+dr["res_desc"].ToString().Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
+                        conclusion= dr["child_name"].ToString()+":"+dr["res_desc"].ToString().Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
                     }
                     else
                     {
-                        result2 = dr["child_name"].ToString() + ":" + dr["result"].ToString().Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
+                        conclusion = dr["child_name"].ToString() + ":" + dr["result"].ToString().Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
                     }
-                    list1.Add(result2);                    
+                    explainLines.Add(conclusion);                    
                     // lczz and zdsm are joined row after row with no separator.
                     lczz += dr["lczz"].ToString().Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
                     zdsm += dr["zdsm"].ToString().Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
@@ -342,7 +340,7 @@ namespace evralia
                     int standard_width = 595;//a4标准宽度
                     // The page bounds are in hundredths of an inch, so A4 gives 827 / 595 ≈ 1.39.
                     // Every template coordinate is multiplied by this value.
-                    float ratio = (float)width / (float)standard_width;
+                    float ratio = (float)width / standard_width;
                     #endregion
 
                     #region 每增加一个图片增加的尺寸
@@ -385,7 +383,7 @@ namespace evralia
                     }                                        
                     #endregion
                     #region 报告结果结论动态offset                    
-                    foreach (string item1 in list1.ToArray().Distinct().ToArray())
+                    foreach (string item1 in explainLines.ToArray().Distinct().ToArray())
                     {
                         string item = item1.Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
                         if (string.IsNullOrWhiteSpace(item))
@@ -399,7 +397,7 @@ namespace evralia
                     #endregion
 
                     #region 报告结果结论动态offset                    
-                    foreach (string item1 in list2.ToArray().Distinct().ToArray())
+                    foreach (string item1 in meaningLines.ToArray().Distinct().ToArray())
                     {
                         string item = item1.Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
                         if (string.IsNullOrWhiteSpace(item))
@@ -468,7 +466,7 @@ namespace evralia
                         else if (item is DrawLine)
                         {
                             DrawLine dt1 = item as DrawLine;
-                            TitleTempShow label = new TitleTempShow();
+                            TitleTempShow bar = new TitleTempShow();
                             int point_y = dt1.Point1.Y;
                             if (dt1.Point1.Y > resultPoint)
                             {
@@ -490,7 +488,7 @@ namespace evralia
                             {
                                 point_y = point_y + offsetResultText;
                             }
-                            label.Location = new Point(Math.Min(dt1.Point1.X, dt1.Point2.X), point_y + Math.Min(0, dt1.Point2.Y - dt1.Point1.Y));
+                            bar.Location = new Point(Math.Min(dt1.Point1.X, dt1.Point2.X), point_y + Math.Min(0, dt1.Point2.Y - dt1.Point1.Y));
                             // A line becomes a thin rectangle along its longer axis, with
                             // thickness taken from the line's Width. A line with equal width and
                             // height is treated as vertical.
@@ -498,37 +496,37 @@ namespace evralia
 
                             int height1 = Math.Abs(dt1.Point2.Y - dt1.Point1.Y);
                             if (width1 > height1)
-                                label.Size = new Size(width1, Convert.ToInt32(dt1.Width));
+                                bar.Size = new Size(width1, Convert.ToInt32(dt1.Width));
                             else
-                                label.Size = new Size(Convert.ToInt32(dt1.Width), height1);
-                            label.BackColor = dt1.Color;
-                            label.TabIndex = 0;
+                                bar.Size = new Size(Convert.ToInt32(dt1.Width), height1);
+                            bar.BackColor = dt1.Color;
+                            bar.TabIndex = 0;
                             // The line is shown as an empty-text TitleTempShow, so printing draws
                             // it as a filled bar.
-                            label.SetText("");
-                            label.Size = new Size((int)(label.Size.Width * ratio), (int)(label.Size.Height * ratio));
-                            label.Location = new Point((int)(label.Location.X * ratio), (int)(label.Location.Y * ratio));
-                            panel1.Controls.Add(label);
+                            bar.SetText("");
+                            bar.Size = new Size((int)(bar.Size.Width * ratio), (int)(bar.Size.Height * ratio));
+                            bar.Location = new Point((int)(bar.Location.X * ratio), (int)(bar.Location.Y * ratio));
+                            panel1.Controls.Add(bar);
                         }
                         else if (item is DrawImage)
                         {
                             DrawImage dt1 = item as DrawImage;
-                            PictureBox label = new PictureBox();                            
+                            PictureBox pic = new PictureBox();                            
                            
                                 // The template's logo is used when the file exists. Otherwise
                                 // ./logo1.png is loaded relative to the working directory, and
                                 // Image.FromFile throws if that file is also missing.
                                 if (System.IO.File.Exists(image))
                                 {
-                                    label.Image = Image.FromFile(image);
+                                    pic.Image = Image.FromFile(image);
                                 }
                             else
                             {
-                                label.Image = Image.FromFile("./logo1.png");
+                                pic.Image = Image.FromFile("./logo1.png");
                             } 
-                            Image picture = label.Image;
-                            label.Disposed += delegate { picture.Dispose(); };
-                            label.Size = dt1.Size;
+                            Image picture = pic.Image;
+                            pic.Disposed += delegate { picture.Dispose(); };
+                            pic.Size = dt1.Size;
                             int point_y = dt1.Location.Y;
                             if (dt1.Location.Y > resultPoint)
                             {
@@ -550,11 +548,11 @@ namespace evralia
                             {
                                 point_y = point_y + offsetResultText;
                             }
-                            label.Location = new Point(dt1.Location.X, point_y);
-                            label.SizeMode = PictureBoxSizeMode.StretchImage;
-                            label.Size = new Size((int)(label.Size.Width * ratio), (int)(label.Size.Height * ratio));
-                            label.Location = new Point((int)(label.Location.X * ratio), (int)(label.Location.Y * ratio));
-                            panel1.Controls.Add(label);
+                            pic.Location = new Point(dt1.Location.X, point_y);
+                            pic.SizeMode = PictureBoxSizeMode.StretchImage;
+                            pic.Size = new Size((int)(pic.Size.Width * ratio), (int)(pic.Size.Height * ratio));
+                            pic.Location = new Point((int)(pic.Location.X * ratio), (int)(pic.Location.Y * ratio));
+                            panel1.Controls.Add(pic);
                         }
                         else if (item is DrawTableLable)
                         {
@@ -588,18 +586,18 @@ namespace evralia
                             //如果是诊断结果文本
                             if (dt1.TableText == "[Result]")
                             {
-                                Label label1 = new Label();
-                                label1.Location = new Point(dt1.Location.X, point_y);
-                                label1.AutoSize = true;
-                                label1.Size = new System.Drawing.Size(734, lineHeight);
-                                label1.Text = str1;
-                                label1.Font = dt1.Font;
-                                label1.ForeColor = dt1.Color;
-                                label1.BackColor = Color.Transparent;
-                                label1.Size = new Size((int)(label1.Size.Width * ratio), (int)(label1.Size.Height * ratio));
-                                label1.Location = new Point((int)(label1.Location.X * ratio), (int)(label1.Location.Y * ratio));
-                                panel1.Controls.Add(label1);
-                                label1.TabIndex = 0;
+                                Label heading = new Label();
+                                heading.Location = new Point(dt1.Location.X, point_y);
+                                heading.AutoSize = true;
+                                heading.Size = new System.Drawing.Size(734, lineHeight);
+                                heading.Text = str1;
+                                heading.Font = dt1.Font;
+                                heading.ForeColor = dt1.Color;
+                                heading.BackColor = Color.Transparent;
+                                heading.Size = new Size((int)(heading.Size.Width * ratio), (int)(heading.Size.Height * ratio));
+                                heading.Location = new Point((int)(heading.Location.X * ratio), (int)(heading.Location.Y * ratio));
+                                panel1.Controls.Add(heading);
+                                heading.TabIndex = 0;
                                 foreach (string item1 in strList)
                                 {
                                     string text = item1.Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
@@ -628,19 +626,19 @@ namespace evralia
                             else if (dt1.TableText == "[Explain]")
                             {
                                 //如果是报告解释文本
-                                Label label2 = new Label();
-                                label2.Location = new Point(dt1.Location.X, point_y);                                
-                                label2.AutoSize = true;
-                                label2.Size = new System.Drawing.Size(734, lineHeight);
-                                label2.Text = str1;
-                                label2.Font = dt1.Font;
-                                label2.ForeColor = dt1.Color;
-                                label2.BackColor= Color.Transparent;
-                                label2.TabIndex = 0;
-                                label2.Size = new Size((int)(label2.Size.Width * ratio), (int)(label2.Size.Height * ratio));
-                                label2.Location = new Point((int)(label2.Location.X * ratio), (int)(label2.Location.Y * ratio));
-                                panel1.Controls.Add(label2);
-                                foreach (string item1 in list1.ToArray().Distinct().ToArray())
+                                Label heading = new Label();
+                                heading.Location = new Point(dt1.Location.X, point_y);                                
+                                heading.AutoSize = true;
+                                heading.Size = new System.Drawing.Size(734, lineHeight);
+                                heading.Text = str1;
+                                heading.Font = dt1.Font;
+                                heading.ForeColor = dt1.Color;
+                                heading.BackColor= Color.Transparent;
+                                heading.TabIndex = 0;
+                                heading.Size = new Size((int)(heading.Size.Width * ratio), (int)(heading.Size.Height * ratio));
+                                heading.Location = new Point((int)(heading.Location.X * ratio), (int)(heading.Location.Y * ratio));
+                                panel1.Controls.Add(heading);
+                                foreach (string item1 in explainLines.ToArray().Distinct().ToArray())
                                 {
                                     string text = item1.Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
                                     if (string.IsNullOrWhiteSpace(text) )
@@ -663,19 +661,19 @@ namespace evralia
                             else if (dt1.TableText == "[Meaning]")
                             {
                                 //如果是报告解释文本
-                                Label label3 = new Label();
-                                label3.Location = new Point(dt1.Location.X, point_y);
-                                label3.AutoSize = true;
-                                label3.Size = new System.Drawing.Size(734, lineHeight);
-                                label3.Text = str1;
-                                label3.Font = dt1.Font;
-                                label3.ForeColor = dt1.Color;
-                                label3.BackColor= Color.Transparent;
-                                label3.TabIndex = 0;
-                                label3.Size = new Size((int)(label3.Size.Width * ratio), (int)(label3.Size.Height * ratio));
-                                label3.Location = new Point((int)(label3.Location.X * ratio), (int)(label3.Location.Y * ratio));
-                                panel1.Controls.Add(label3);
-                                foreach (string item1 in list2.ToArray().Distinct().ToArray())
+                                Label heading = new Label();
+                                heading.Location = new Point(dt1.Location.X, point_y);
+                                heading.AutoSize = true;
+                                heading.Size = new System.Drawing.Size(734, lineHeight);
+                                heading.Text = str1;
+                                heading.Font = dt1.Font;
+                                heading.ForeColor = dt1.Color;
+                                heading.BackColor= Color.Transparent;
+                                heading.TabIndex = 0;
+                                heading.Size = new Size((int)(heading.Size.Width * ratio), (int)(heading.Size.Height * ratio));
+                                heading.Location = new Point((int)(heading.Location.X * ratio), (int)(heading.Location.Y * ratio));
+                                panel1.Controls.Add(heading);
+                                foreach (string item1 in meaningLines.ToArray().Distinct().ToArray())
                                 {
                                     string text = item1.Replace("\"", "").Replace("\r", "").Replace("\n", "").Trim();
                                     if (string.IsNullOrWhiteSpace(text))
@@ -728,15 +726,15 @@ namespace evralia
                             else
                             {
                                 //其他静态文本
-                                Label label3 = new Label();
-                                label3.Location = new Point(dt1.Location.X, point_y);
-                                label3.AutoSize = true;
+                                Label label = new Label();
+                                label.Location = new Point(dt1.Location.X, point_y);
+                                label.AutoSize = true;
                                 // The 734 × 800 maximum size makes long static text wrap at the
                                 // same 734 width used by the measured blocks.
-                                label3.MaximumSize = new System.Drawing.Size(734, 800);
-                                label3.Font = dt1.Font;
-                                label3.ForeColor = dt1.Color;
-                                label3.BackColor = Color.Transparent;
+                                label.MaximumSize = new System.Drawing.Size(734, 800);
+                                label.Font = dt1.Font;
+                                label.ForeColor = dt1.Color;
+                                label.BackColor = Color.Transparent;
                                 if (dt1.TableText == "[EndTime]")
                                 {
                                     str1 += dr1["end_time"].ToString();
@@ -769,13 +767,12 @@ namespace evralia
                                     int age;
                                     if (int.TryParse(dr1["pet_age"].ToString(), out age))
                                     {
-                                        double resultD = age / 12.0;
-                                        int resultD0 = (int)Math.Floor(resultD);
-                                        int resultD1 = age % 12;
+                                        int years = (int)Math.Floor(age / 12.0);
+                                        int months = age % 12;
                                         if (MessageWordsHelper.IsChinese)
-                                            str1 += resultD0.ToString() + "岁" + resultD1.ToString() + "月";
+                                            str1 += years.ToString() + "岁" + months.ToString() + "月";
                                         else
-                                            str1 += resultD0.ToString() + " Y" + resultD1.ToString() + " M";
+                                            str1 += years.ToString() + " Y" + months.ToString() + " M";
                                     }
                                 }
                                 if (dt1.TableText == "[master_name]")
@@ -821,19 +818,19 @@ namespace evralia
                                 if (dt1.TableText == "[Result]")
                                 {
                                         str1 += result;
-                                        label3.AutoSize = true;
+                                        label.AutoSize = true;
                                 }
                                 if (dt1.TableText == "[Explain]") 
                                 {
                                     str1 += "\n\r";
-                                    str1 += string.Join("\n\r", list1.ToArray().Distinct().ToArray());
-                                    label3.AutoSize = true;
+                                    str1 += string.Join("\n\r", explainLines.ToArray().Distinct().ToArray());
+                                    label.AutoSize = true;
                                 }
                                 if (dt1.TableText == "[Meaning]")
                                 {
                                     str1 += "\n\r";
-                                    str1 += string.Join("\n\r", list2.ToArray().Distinct().ToArray());
-                                    label3.AutoSize = true;
+                                    str1 += string.Join("\n\r", meaningLines.ToArray().Distinct().ToArray());
+                                    label.AutoSize = true;
                                 }
                                 if (dt1.TableText == "[print_time]")
                                 {
@@ -872,16 +869,16 @@ namespace evralia
                                 if (dt1.TableText == "[hospital_center]")
                                 {
                                     str1 += hospital;
-                                    label3.AutoSize = false;
-                                    label3.Size = new Size(295, dt1.Size.Height);
-                                    label3.Location = new Point(150, label3.Location.Y);
-                                    label3.TextAlign = ContentAlignment.MiddleCenter;
-                                    label3.SendToBack();
+                                    label.AutoSize = false;
+                                    label.Size = new Size(295, dt1.Size.Height);
+                                    label.Location = new Point(150, label.Location.Y);
+                                    label.TextAlign = ContentAlignment.MiddleCenter;
+                                    label.SendToBack();
                                 }
-                                label3.Text = str1;
-                                label3.Size = new Size((int)(label3.Size.Width * ratio), (int)(label3.Size.Height * ratio));
-                                label3.Location = new Point((int)(label3.Location.X * ratio), (int)(label3.Location.Y * ratio));
-                                panel1.Controls.Add(label3);
+                                label.Text = str1;
+                                label.Size = new Size((int)(label.Size.Width * ratio), (int)(label.Size.Height * ratio));
+                                label.Location = new Point((int)(label.Location.X * ratio), (int)(label.Location.Y * ratio));
+                                panel1.Controls.Add(label);
                             }
                         }
                         //draw chart
@@ -926,12 +923,12 @@ namespace evralia
                             int index = 0;                            
                             foreach (DataRow dr in dtData.Rows)
                             {
-                                ChartControl view1Chart1 = new ChartControl();
-                                view1Chart1.Name = "123" + index.ToString();
+                                ChartControl chart = new ChartControl();
+                                chart.Name = "123" + index.ToString();
                                 index++;
-                                view1Chart1.Margin = new System.Windows.Forms.Padding(0);
-                                view1Chart1.Padding = new System.Windows.Forms.Padding(0);
-                                view1Chart1.Location = new System.Drawing.Point(0, 0);
+                                chart.Margin = new System.Windows.Forms.Padding(0);
+                                chart.Padding = new System.Windows.Forms.Padding(0);
+                                chart.Location = new System.Drawing.Point(0, 0);
                                 // tc_list such as "[12,0,30]" is stripped of its brackets and
                                 // split. Zero entries are skipped, and the others get x positions
                                 // 1, 2, … with no gaps, so that example gives points (1, "12") and
@@ -950,13 +947,13 @@ namespace evralia
                                     slist.Add(s);
                                     count++;
                                 }                               
-                                view1Chart1.SetData(dr["project_name"].ToString(), list, slist);
-                                view1Chart1.SetColor(dc.Color);
-                                view1Chart1.SetFont(dc.Font);
-                                view1Chart1.SetRatio(ratio);
-                                view1Chart1.Size = new Size((int)(view1Chart1.Size.Width * ratio), (int)(view1Chart1.Size.Height * ratio));
-                                view1Chart1.Location = new System.Drawing.Point((int)(view1Chart1.Location.X * ratio), (int)(view1Chart1.Location.Y * ratio));
-                                flowLayoutPanel.Controls.Add(view1Chart1);
+                                chart.SetData(dr["project_name"].ToString(), list, slist);
+                                chart.SetColor(dc.Color);
+                                chart.SetFont(dc.Font);
+                                chart.SetRatio(ratio);
+                                chart.Size = new Size((int)(chart.Size.Width * ratio), (int)(chart.Size.Height * ratio));
+                                chart.Location = new System.Drawing.Point((int)(chart.Location.X * ratio), (int)(chart.Location.Y * ratio));
+                                flowLayoutPanel.Controls.Add(chart);
                             }
                         }
                         else if (item is DrawTable)
@@ -981,8 +978,8 @@ namespace evralia
                         else if (item is DrawTitle)
                         {
                             DrawTitle dt1 = item as DrawTitle;
-                            TitleTempShow label = new TitleTempShow();
-                            label.Size= dt1.Size;
+                            TitleTempShow title = new TitleTempShow();
+                            title.Size= dt1.Size;
                             int point_y = dt1.Location.Y;
                             if (dt1.Location.Y > resultPoint)
                             {
@@ -1004,15 +1001,15 @@ namespace evralia
                             {
                                 point_y = point_y + offsetResultText;
                             }
-                            label.Location = new Point(dt1.Location.X, point_y);
-                            label.BackColor = dt1.Color;
-                            label.Font = dt1.Font;
-                            label.SetFont(dt1.Font);
-                            label.SetText(dt1.Text);
-                            label.SetType(((HorizontalAlignment)dt1.Alig));
-                            label.Size = new Size((int)(label.Size.Width * ratio), (int)(label.Size.Height * ratio));
-                            label.Location = new Point((int)(label.Location.X * ratio), (int)(label.Location.Y * ratio));
-                            panel1.Controls.Add(label);
+                            title.Location = new Point(dt1.Location.X, point_y);
+                            title.BackColor = dt1.Color;
+                            title.Font = dt1.Font;
+                            title.SetFont(dt1.Font);
+                            title.SetText(dt1.Text);
+                            title.SetType((HorizontalAlignment)dt1.Alig);
+                            title.Size = new Size((int)(title.Size.Width * ratio), (int)(title.Size.Height * ratio));
+                            title.Location = new Point((int)(title.Location.X * ratio), (int)(title.Location.Y * ratio));
+                            panel1.Controls.Add(title);
                         }
                     }
                 }
@@ -1105,15 +1102,14 @@ namespace evralia
             {               
                 
                     int printableWidth = printDocument1.DefaultPageSettings.Bounds.Width;
-                    int printableHeight = printDocument1.DefaultPageSettings.Bounds.Height;
                     int standard_width = 595;
-                    float ratio = (float)printableWidth / (float)standard_width;
+                    float ratio = (float)printableWidth / standard_width;
                 
                 // Page count is the lowest control bottom divided by the page slice height,
                 // rounded up. For example, maxHeight 2500 with ratioHeight 1161 gives ceil(2.15) =
                 // 3 pages. Both values are set by print_show_Click, btn_Print_Click or
                 // btn_export_Click before this handler runs, so it must only run through those.
-                pageCount = (int)Math.Ceiling((double)maxHeight / (double)ratioHeight);
+                pageCount = (int)Math.Ceiling((double)maxHeight / ratioHeight);
                 if (currentIndex < pageCount)
                     {
                     int last = maxHeight - currentIndex * ratioHeight;
@@ -1152,20 +1148,20 @@ namespace evralia
                             int point_y = 4;
                             //拿到labelmutiline中的字符串
                             string s = label.ShowText;
-                            SolidBrush myb = new SolidBrush(label.GetColor());//画笔
-                                                                              //StringFormat是绘制对象
+                            SolidBrush brush = new SolidBrush(label.GetColor());//画笔
+                                                                                //StringFormat是绘制对象
                             StringFormat sft = new StringFormat();
                             int mid = 1;//记录截取的字符串的中间数
                                         //MeasureString是测量文本的长度
                                         //size记录了文本半高，宽等均值
                             SizeF size = g.MeasureString(s, label.GetFont());
-                            //ll记录了当面Lable能放多少个文本
-                            float ll = 718f;
-                            //temp是计算后的行数
-                            int temp = (int)Math.Ceiling(size.Width / ll);                            
-                            int offlineY = Convert.ToInt16((size.Height + 1) * temp);
+                            //lineWidth记录了当面Lable能放多少个文本
+                            float lineWidth = 718f;
+                            //lineCount是计算后的行数
+                            int lineCount = (int)Math.Ceiling(size.Width / lineWidth);                            
+                            int offlineY = Convert.ToInt16((size.Height + 1) * lineCount);
                             //此循环计算分割后的字符串是不是占在了一行
-                            for (int i = 0; i < temp; i++)
+                            for (int i = 0; i < lineCount; i++)
                             {
                                 // Each printed line is the longest prefix that measures ≤ 718
                                 // units. The remainder becomes the next line, and when the rest
@@ -1179,8 +1175,8 @@ namespace evralia
                                     string s3 = s.Substring(0, j + 1);
                                     SizeF size2 = g.MeasureString(s2, label.GetFont());
                                     SizeF size3 = g.MeasureString(s3, label.GetFont());
-                                    //当找到原字符串中长度是<=ll，当原字符串中再添加一个字符串长度变大于ll了就是截取的终点
-                                    if ((size2.Width <= ll) && (size3.Width > ll))
+                                    //当找到原字符串中长度是<=lineWidth，当原字符串中再添加一个字符串长度变大于lineWidth了就是截取的终点
+                                    if ((size2.Width <= lineWidth) && (size3.Width > lineWidth))
                                     {
                                         mid = j;
                                         break;
@@ -1189,15 +1185,14 @@ namespace evralia
                                 }
                                 if (j == s.Length)
                                 {
-                                    string s4 = s;
                                     // Line i is placed i × (height of the whole measured text + 4)
                                     // below the control's top, shifted up by the page start.
-                                    e.Graphics.DrawString(s4, label.GetFont(), myb, label.Location.X, label.Location.Y - pageStartY + Convert.ToInt16((size.Height) * i) + (i * point_y), sft);
+                                    e.Graphics.DrawString(s, label.GetFont(), brush, label.Location.X, label.Location.Y - pageStartY + Convert.ToInt16((size.Height) * i) + (i * point_y), sft);
                                     break;
                                 }
-                                string s1 = s.Substring(0, mid);//截取ll长度的字符串
+                                string s1 = s.Substring(0, mid);//截取lineWidth长度的字符串
                                 s = s.Substring(mid);//截取剩余的字符串
-                                e.Graphics.DrawString(s1, label.GetFont(), myb, label.Location.X, label.Location.Y - pageStartY + Convert.ToInt16((size.Height) * i) + (i * point_y), sft);
+                                e.Graphics.DrawString(s1, label.GetFont(), brush, label.Location.X, label.Location.Y - pageStartY + Convert.ToInt16((size.Height) * i) + (i * point_y), sft);
 
                             }
                         }
@@ -1253,18 +1248,18 @@ namespace evralia
                                 PictureBox picture = c as PictureBox;
                                 // Picture boxes are printed by rendering the control to a bitmap
                                 // at its on-screen size.
-                                Bitmap a = new Bitmap(c.ClientRectangle.Width, c.ClientRectangle.Height);
-                                picture.DrawToBitmap(a, c.ClientRectangle);
-                                e.Graphics.DrawImage(a, new Rectangle(c.Location.X, c.Location.Y - pageStartY, a.Width, a.Height), new Rectangle(0, 0, a.Width, a.Height), GraphicsUnit.Pixel);                           
-                                a.Dispose();
+                                Bitmap bitmap = new Bitmap(c.ClientRectangle.Width, c.ClientRectangle.Height);
+                                picture.DrawToBitmap(bitmap, c.ClientRectangle);
+                                e.Graphics.DrawImage(bitmap, new Rectangle(c.Location.X, c.Location.Y - pageStartY, bitmap.Width, bitmap.Height), new Rectangle(0, 0, bitmap.Width, bitmap.Height), GraphicsUnit.Pixel);                           
+                                bitmap.Dispose();
                         }
                         if (c is FlowLayoutPanel && c.Parent.Equals(panel1))
                         {
-                            FlowLayoutPanel pic = c as FlowLayoutPanel;
-                            foreach (Control c2 in pic.Controls)
+                            FlowLayoutPanel charts = c as FlowLayoutPanel;
+                            foreach (Control c2 in charts.Controls)
                             {
-                                int ofx = pic.Location.X + c2.Location.X;
-                                int ofy = pic.Location.Y + c2.Location.Y;
+                                int ofx = charts.Location.X + c2.Location.X;
+                                int ofy = charts.Location.Y + c2.Location.Y;
                                 if (c2 is ChartControl)
                                 {
                                     // This expects the chart control's first child to hold its
@@ -1303,28 +1298,28 @@ namespace evralia
                         }
                         if (c is TableTemp && c.Parent.Equals(panel1))
                         {
-                            TableTemp dgv = c as TableTemp;
-                            int dataOfsetX = dgv.Location.X;
+                            TableTemp table = c as TableTemp;
+                            int dataOfsetX = table.Location.X;
 
-                            int dataOfsetY = dgv.Location.Y;
+                            int dataOfsetY = table.Location.Y;
                             Brush brush1 = new SolidBrush(Color.Black);
                             // One horizontal rule is drawn every 25 px, tableCount + 1 in all. For
                             // example, 3 rows give rules at Y − 1, + 24, + 49 and + 74.
                             for (int i=0;i<=tableCount;i++)
                             {
-                                e.Graphics.FillRectangle(brush1, dataOfsetX, dgv.Location.Y - pageStartY - 1+25*i, 535*ratio, 1);
+                                e.Graphics.FillRectangle(brush1, dataOfsetX, table.Location.Y - pageStartY - 1+25*i, 535*ratio, 1);
                             }
-                            e.Graphics.FillRectangle(brush1, dataOfsetX, dgv.Location.Y - pageStartY + dgv.Height, 535 * ratio, 1);
-                            e.Graphics.FillRectangle(brush1, dataOfsetX, dgv.Location.Y - pageStartY, 1, dgv.Height);
+                            e.Graphics.FillRectangle(brush1, dataOfsetX, table.Location.Y - pageStartY + table.Height, 535 * ratio, 1);
+                            e.Graphics.FillRectangle(brush1, dataOfsetX, table.Location.Y - pageStartY, 1, table.Height);
                             // Column rules sit at fixed pixel offsets from the table's left edge.
                             // Only the right edge is scaled by ratio.
-                            e.Graphics.FillRectangle(brush1, dataOfsetX+110, dgv.Location.Y - pageStartY, 1, dgv.Height);
-                            e.Graphics.FillRectangle(brush1, dataOfsetX+201, dgv.Location.Y - pageStartY, 1, dgv.Height);
-                            e.Graphics.FillRectangle(brush1, dataOfsetX+267, dgv.Location.Y - pageStartY, 1, dgv.Height);
-                            e.Graphics.FillRectangle(brush1, dataOfsetX+358, dgv.Location.Y - pageStartY, 1, dgv.Height);
-                            e.Graphics.FillRectangle(brush1, dataOfsetX+409, dgv.Location.Y - pageStartY, 1, dgv.Height);
-                            e.Graphics.FillRectangle(brush1, dataOfsetX+535*ratio, dgv.Location.Y - pageStartY, 1, dgv.Height);
-                            foreach (Control c2 in dgv.Controls[0].Controls)
+                            e.Graphics.FillRectangle(brush1, dataOfsetX+110, table.Location.Y - pageStartY, 1, table.Height);
+                            e.Graphics.FillRectangle(brush1, dataOfsetX+201, table.Location.Y - pageStartY, 1, table.Height);
+                            e.Graphics.FillRectangle(brush1, dataOfsetX+267, table.Location.Y - pageStartY, 1, table.Height);
+                            e.Graphics.FillRectangle(brush1, dataOfsetX+358, table.Location.Y - pageStartY, 1, table.Height);
+                            e.Graphics.FillRectangle(brush1, dataOfsetX+409, table.Location.Y - pageStartY, 1, table.Height);
+                            e.Graphics.FillRectangle(brush1, dataOfsetX+535*ratio, table.Location.Y - pageStartY, 1, table.Height);
+                            foreach (Control c2 in table.Controls[0].Controls)
                             {
                                 if (c2 is Label)
                                 {
@@ -1349,10 +1344,10 @@ namespace evralia
                                 }
                                 if (c2 is TableLayoutPanel)
                                 {
-                                    TableLayoutPanel pic = c2 as TableLayoutPanel;
-                                    int ofx = dataOfsetX + pic.Location.X;
-                                    int ofy = dataOfsetY + pic.Location.Y;                                   
-                                    foreach (Control c3 in pic.Controls)
+                                    TableLayoutPanel rows = c2 as TableLayoutPanel;
+                                    int ofx = dataOfsetX + rows.Location.X;
+                                    int ofy = dataOfsetY + rows.Location.Y;                                   
+                                    foreach (Control c3 in rows.Controls)
                                     {
                                         if (c3 is Label)
                                         {
@@ -1460,9 +1455,9 @@ namespace evralia
                 }
                 if (c is PictureBox && c.Parent.Equals(panel1))
                 {
-                    Bitmap a = new Bitmap(c.ClientRectangle.Width, c.ClientRectangle.Height);
-                    c.DrawToBitmap(a, c.ClientRectangle);
-                    g.DrawImage(a, new Rectangle(c.Location.X, c.Location.Y, a.Width, a.Height), new Rectangle(0, 0, a.Width, a.Height), GraphicsUnit.Pixel);
+                    Bitmap bitmap = new Bitmap(c.ClientRectangle.Width, c.ClientRectangle.Height);
+                    c.DrawToBitmap(bitmap, c.ClientRectangle);
+                    g.DrawImage(bitmap, new Rectangle(c.Location.X, c.Location.Y, bitmap.Width, bitmap.Height), new Rectangle(0, 0, bitmap.Width, bitmap.Height), GraphicsUnit.Pixel);
                 }
                 if (c is FlowLayoutPanel && c.Parent.Equals(panel1))
                 {
@@ -1483,9 +1478,9 @@ namespace evralia
                         }
                         if (c is TableChart)
                         {
-                            Bitmap a = new Bitmap(c.ClientRectangle.Width, c.ClientRectangle.Height);
-                            c.DrawToBitmap(a, c.ClientRectangle);
-                            g.DrawImage(a, new Rectangle(c.Location.X, c.Location.Y, a.Width, a.Height), new Rectangle(0, 0, a.Width, a.Height), GraphicsUnit.Pixel);
+                            Bitmap bitmap = new Bitmap(c.ClientRectangle.Width, c.ClientRectangle.Height);
+                            c.DrawToBitmap(bitmap, c.ClientRectangle);
+                            g.DrawImage(bitmap, new Rectangle(c.Location.X, c.Location.Y, bitmap.Width, bitmap.Height), new Rectangle(0, 0, bitmap.Width, bitmap.Height), GraphicsUnit.Pixel);
                         }
                     }
                 }
@@ -1508,9 +1503,9 @@ namespace evralia
                         }
                         if (c is TableChart)
                         {
-                            Bitmap a = new Bitmap(c.ClientRectangle.Width, c.ClientRectangle.Height);
-                            c.DrawToBitmap(a, c.ClientRectangle);
-                            g.DrawImage(a, new Rectangle(c.Location.X, c.Location.Y, a.Width, a.Height), new Rectangle(0, 0, a.Width, a.Height), GraphicsUnit.Pixel);
+                            Bitmap bitmap = new Bitmap(c.ClientRectangle.Width, c.ClientRectangle.Height);
+                            c.DrawToBitmap(bitmap, c.ClientRectangle);
+                            g.DrawImage(bitmap, new Rectangle(c.Location.X, c.Location.Y, bitmap.Width, bitmap.Height), new Rectangle(0, 0, bitmap.Width, bitmap.Height), GraphicsUnit.Pixel);
                         }
                     }
                 }
@@ -1521,23 +1516,23 @@ namespace evralia
         {
             // The whole grown panel is captured before the folder dialog opens, so the image
             // matches what was on screen at the moment of the click.
-            Bitmap a = new Bitmap(panel1.ClientRectangle.Width, panel1.ClientRectangle.Height);
+            Bitmap bitmap = new Bitmap(panel1.ClientRectangle.Width, panel1.ClientRectangle.Height);
             // Mono's DrawToBitmap draws no child controls, so the page handler draws the report
             // on the bitmap as a single page as tall as the panel.
-            Graphics ga = Graphics.FromImage(a);
-            ga.Clear(Color.White);
-            maxHeight = ratioHeight = a.Height;
-            printDocument1_PrintPage(printDocument1, new PrintPageEventArgs(ga, panel1.ClientRectangle, panel1.ClientRectangle, printDocument1.DefaultPageSettings));
-            FolderBrowserDialog fb2 = new FolderBrowserDialog();
-            fb2.Description = "请选择文件路径";
-            if (fb2.ShowDialog() == DialogResult.OK)
+            Graphics graphics = Graphics.FromImage(bitmap);
+            graphics.Clear(Color.White);
+            maxHeight = ratioHeight = bitmap.Height;
+            printDocument1_PrintPage(printDocument1, new PrintPageEventArgs(graphics, panel1.ClientRectangle, panel1.ClientRectangle, printDocument1.DefaultPageSettings));
+            FolderBrowserDialog folderDialog = new FolderBrowserDialog();
+            folderDialog.Description = "请选择文件路径";
+            if (folderDialog.ShowDialog() == DialogResult.OK)
             {
                 // The file name is the current tick count, so repeated exports into the same
                 // folder get different names.
-                string path1 = fb2.SelectedPath + "/" + DateTime.Now.Ticks.ToString() + ".bmp";
+                string path = folderDialog.SelectedPath + "/" + DateTime.Now.Ticks.ToString() + ".bmp";
                 try
                 {
-                    a.Save(path1, System.Drawing.Imaging.ImageFormat.Bmp);
+                    bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
                     MessageShow messageshow = new MessageShow(MessageWordsHelper.SaveSuccessWordTip(), "");
                     messageshow.ShowDialog();
                 }
@@ -1548,9 +1543,9 @@ namespace evralia
                     messageshow.ShowDialog();
                 }
             }
-            fb2.Dispose();
-            ga.Dispose();
-            a.Dispose();
+            folderDialog.Dispose();
+            graphics.Dispose();
+            bitmap.Dispose();
         }
 
 
@@ -1569,12 +1564,7 @@ namespace evralia
             try
             {
                 //获取打印框可打印区域大小
-                int width = printDocument1.DefaultPageSettings.Bounds.Width;
                 int height = printDocument1.DefaultPageSettings.Bounds.Height;
-                //实际A4纸宽度
-                int standard_width = 595;
-                //可打印宽度和A4物理宽度的比例
-                float ratio = (float)width / (float)standard_width;              
                 //计算maxHeight
                 //图片中第一个y轴大于pointY的点，那他的Y轴值能整除ratioHeight就是分割线
                 //根据当前纸张 sizeofHeight判断分割点
@@ -1625,8 +1615,7 @@ namespace evralia
                 // then shows the print error message.
                 maxHeight = list2.Max();
                 // StandardPrintController prints without the default page-progress status dialog.
-                PrintController pc = new System.Drawing.Printing.StandardPrintController();
-                printDocument1.PrintController = pc;
+                printDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
                 printPreviewDialog1.WindowState = FormWindowState.Maximized;
                 printPreviewDialog1.ShowDialog();
             }
@@ -1647,14 +1636,7 @@ namespace evralia
                 if (result == DialogResult.OK)
                 {
                     //获取打印框可打印区域大小
-                    int width = printDocument1.DefaultPageSettings.Bounds.Width;
                     int height = printDocument1.DefaultPageSettings.Bounds.Height;
-                    //panel1的实际宽度
-                    int p_width = panel1.Width;
-                    //实际A4纸宽度
-                    int standard_width = 595;
-                    //可打印宽度和A4物理宽度的比例
-                    float ratio = (float)width / (float)standard_width;                   
                     //计算maxHeight
                     //图片中第一个y轴大于pointY的点，那他的Y轴值能整除ratioHeight就是分割线
                     //根据当前纸张 sizeofHeight判断分割点
@@ -1690,8 +1672,7 @@ namespace evralia
                         ratioHeight = currentHeight;
                     }
                     maxHeight = list2.Max();
-                    PrintController pc = new System.Drawing.Printing.StandardPrintController();
-                    printDocument1.PrintController = pc;
+                    printDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
                     printDocument1.Print();
                     // The success message appears once Print() returns. That means the pages have
                     // been handed to the print system, not that they have been printed.
